@@ -1013,7 +1013,7 @@ namespace Easy_Connect_Designer
                     // Each article has four image variants in AppFolder\images: the file name with
                     // no prefix, or prefixed with D, O or S. The column headers show the same
                     // pattern.
-                    Graphics.FromImage(image).DrawImage(Image.FromFile(cServices.AppFolder + @"images\" + article.Image), 0, 0, 50, 50);
+                    Graphics.FromImage(image).DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
                 }
                 catch
                 {
@@ -1024,7 +1024,7 @@ namespace Easy_Connect_Designer
                 Bitmap bitmap2 = new Bitmap(50, 50);
                 try
                 {
-                    Graphics.FromImage(bitmap2).DrawImage(Image.FromFile(cServices.AppFolder + @"images\D" + article.Image), 0, 0, 50, 50);
+                    Graphics.FromImage(bitmap2).DrawImage(Image.FromFile((cServices.AppFolder + @"images\D" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
                 }
                 catch
                 {
@@ -1035,7 +1035,7 @@ namespace Easy_Connect_Designer
                 Bitmap bitmap3 = new Bitmap(50, 50);
                 try
                 {
-                    Graphics.FromImage(bitmap3).DrawImage(Image.FromFile(cServices.AppFolder + @"images\O" + article.Image), 0, 0, 50, 50);
+                    Graphics.FromImage(bitmap3).DrawImage(Image.FromFile((cServices.AppFolder + @"images\O" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
                 }
                 catch
                 {
@@ -1046,7 +1046,7 @@ namespace Easy_Connect_Designer
                 Bitmap bitmap4 = new Bitmap(50, 50);
                 try
                 {
-                    Graphics.FromImage(bitmap4).DrawImage(Image.FromFile(cServices.AppFolder + @"images\S" + article.Image), 0, 0, 50, 50);
+                    Graphics.FromImage(bitmap4).DrawImage(Image.FromFile((cServices.AppFolder + @"images\S" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
                 }
                 catch
                 {
@@ -1058,7 +1058,7 @@ namespace Easy_Connect_Designer
                 // Deletion and editing look articles up by this text.
                 BetterListViewItem item = new BetterListViewItem(article.Ref);
                 item.SubItems.Add(article.Lib["FR"]);
-                item.SubItems.Add(bitmap);
+                item.SubItems.Add(image);
                 item.SubItems.Add(bitmap2);
                 item.SubItems.Add(bitmap3);
                 item.SubItems.Add(bitmap4);
@@ -1088,7 +1088,7 @@ namespace Easy_Connect_Designer
                 {
                     // Tariff thumbnails come from the application image folder, named by tariff
                     // key plus .png, not from the extracted tariff folder.
-                    Graphics.FromImage(image).DrawImage(Image.FromFile(cServices.AppFolder + @"images\" + tarif.Key + ".png"), 0, 0, 50, 50);
+                    Graphics.FromImage(image).DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + tarif.Key + ".png").Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
                 }
                 catch
                 {
@@ -2377,10 +2377,10 @@ namespace Easy_Connect_Designer
 
                 // Image.FromFile keeps the file open until the image is disposed, so both images
                 // are released at the end of each paint.
-                using (Image image1 = Image.FromFile(_bandeauG))
+                using (Image image1 = Image.FromFile(_bandeauG.Replace('\\', Path.DirectorySeparatorChar)))
                 {
                     e.Graphics.DrawImageUnscaled(image1, new Point(0, x));
-                    Image image2 = Image.FromFile(_bandeauD);
+                    Image image2 = Image.FromFile(_bandeauD.Replace('\\', Path.DirectorySeparatorChar));
                     e.Graphics.DrawImage(image2, image1.Width, x, base.Width - image1.Width, image2.Height);
                     image2.Dispose();
                 }

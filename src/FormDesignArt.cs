@@ -131,7 +131,7 @@ namespace Easy_Connect_Designer
 
                 // If the drawing cannot be loaded, the box shows a blank image in the control
                 // colour.
-                g.DrawImage(Image.FromFile(cServices.AppFolder + @"images\" + _art.PhotoSize), 0, 0, picDesc.Width, picDesc.Height);
+                g.DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + _art.PhotoSize).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, picDesc.Width, picDesc.Height);
             }
             catch (Exception) { g.Clear(SystemColors.Control); }
 
@@ -149,7 +149,7 @@ namespace Easy_Connect_Designer
       
              Image emptyImage = new Bitmap(pictArt.Width, pictArt.Height);
              Graphics g = Graphics.FromImage(emptyImage);
-             g.DrawImage(Image.FromFile(cServices.AppFolder + @"images\" + _art.Image), 0, 0, pictArt.Width, pictArt.Height);
+             g.DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + _art.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, pictArt.Width, pictArt.Height);
 
              if (cbOption.SelectedIndex > 0 && _optionRef != "")
              {
@@ -173,7 +173,7 @@ namespace Easy_Connect_Designer
                          int h = (int)Math.Round(supph);
 
 
-                         g.DrawImage(Image.FromFile(cServices.AppFolder + @"images\" + o.Image), pictArt.Width - w, pictArt.Height - h, w, h);
+                         g.DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + o.Image).Replace('\\', Path.DirectorySeparatorChar)), pictArt.Width - w, pictArt.Height - h, w, h);
                      }
                      else if (o_coul >= 0)
                          g.DrawImage(cGraphic.DrawLED(30, o_coul), pictArt.Width - 45, pictArt.Height - 45, 30, 30);

@@ -268,14 +268,14 @@ namespace Easy_Connect_Designer
                         bool imageexist = File.Exists(cServices.AppFolder + "images\\" + a.Image);
                         if (imageexist)
                         {
-                            using (System.Drawing.Image img = System.Drawing.Image.FromFile(cServices.AppFolder + "images\\" + a.Image))
+                            using (System.Drawing.Image img = System.Drawing.Image.FromFile((cServices.AppFolder + "images\\" + a.Image).Replace('\\', Path.DirectorySeparatorChar)))
                             {
                                 imageTools.Images.Add(a.Ref, img);
                             }
                         }
                         else
                         {
-                            using (System.Drawing.Image img = System.Drawing.Image.FromFile(cServices.AppFolder + "images\\default.jpg"))
+                            using (System.Drawing.Image img = System.Drawing.Image.FromFile((cServices.AppFolder + "images\\default.jpg").Replace('\\', Path.DirectorySeparatorChar)))
                             {
                                 imageTools.Images.Add(a.Ref, img);
                             }
@@ -318,7 +318,7 @@ namespace Easy_Connect_Designer
             imageTools.Images.Add("NEW", tmpimg);
             foreach (FileInfo file in cables)
             {
-                using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName))
+                using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName.Replace('\\', Path.DirectorySeparatorChar)))
                 {
                     imageTools.Images.Add(file.Name, img2);
                 }
@@ -334,7 +334,7 @@ namespace Easy_Connect_Designer
             {
                 if (file.Name.ToUpper().EndsWith(".JPG") || file.Name.ToUpper().EndsWith(".PNG"))
                 {
-                    using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName))
+                    using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName.Replace('\\', Path.DirectorySeparatorChar)))
                     {
                         imageTools.Images.Add(file.Name, img2);
                     }
@@ -941,7 +941,7 @@ namespace Easy_Connect_Designer
         private void toolStripSplitButtonColor_Click(object sender, EventArgs e)
         {
             colorDialog.ShowDialog();
-            Image tmpimg=Image.FromFile(cServices.AppFolder + "env\\couleur_trait.png");
+            Image tmpimg=Image.FromFile((cServices.AppFolder + "env\\couleur_trait.png").Replace('\\', Path.DirectorySeparatorChar));
             Graphics.FromImage(tmpimg).DrawLine(new Pen(colorDialog.Color, 4), 6, 32, 29, 32);
             toolStripButtonPen.Image=tmpimg;
             // A new Pen is created instead of changing myPen, because pictures and pen-size
@@ -1277,7 +1277,7 @@ namespace Easy_Connect_Designer
         private void toolStripButtonBrush_Click(object sender, EventArgs e)
         {
             colorDialog.ShowDialog();
-            Image tmpimg = Image.FromFile(cServices.AppFolder + "env\\pinceau.png");
+            Image tmpimg = Image.FromFile((cServices.AppFolder + "env\\pinceau.png").Replace('\\', Path.DirectorySeparatorChar));
             Graphics.FromImage(tmpimg).DrawLine(new Pen(colorDialog.Color, 4), 6, 32, 30, 32);
             toolStripButtonFond.Image = tmpimg;
             myBrush = new SolidBrush(colorDialog.Color);
@@ -1513,7 +1513,7 @@ namespace Easy_Connect_Designer
             composant.ChargeImage();
             composant.Inputs = _art.NbEntrees;
             composant.Outputs = _art.NbSorties;
-            composant.Width = 55 * _art.CoefTaille;
+            composant.Width = (float)(55 * _art.CoefTaille);
             composant.Height = composant.Width * composant.CoefHeight;
             if (_art.NbEntrees == 1 && _art.NbSorties == 0)
             {
@@ -1554,10 +1554,10 @@ namespace Easy_Connect_Designer
             // image de fond supérieure ( Barre de Titre/Bouton )
             graphic.Clear(Color.Black);
             int y=0;
-            using (System.Drawing.Image background = System.Drawing.Image.FromFile(cServices.AppFolder + "env\\bannertopleft.jpg"))
+            using (System.Drawing.Image background = System.Drawing.Image.FromFile((cServices.AppFolder + "env\\bannertopleft.jpg").Replace('\\', Path.DirectorySeparatorChar)))
             {
                 graphic.DrawImageUnscaled(background, new Point(0,y));
-                Image banner= System.Drawing.Image.FromFile(cServices.AppFolder + "env\\bannertopright.jpg");
+                Image banner= System.Drawing.Image.FromFile((cServices.AppFolder + "env\\bannertopright.jpg").Replace('\\', Path.DirectorySeparatorChar));
                 graphic.DrawImage(banner, background. 
                     Width , y , Width - background.Width , banner.Height);
                 banner.Dispose();
@@ -2649,7 +2649,7 @@ namespace Easy_Connect_Designer
                     {
                         File.Copy(file.FullName, str + file.Name);
                         // ajout Picture
-                        using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName))
+                        using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName.Replace('\\', Path.DirectorySeparatorChar)))
                         {
                             imageTools.Images.Add(file.Name, img2);
                         }
@@ -2662,7 +2662,7 @@ namespace Easy_Connect_Designer
                         if (!File.Exists(str + file2))
                         {
                             File.Copy(file.FullName, str + file2);
-                            using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName))
+                            using (System.Drawing.Image img2 = System.Drawing.Image.FromFile(file.FullName.Replace('\\', Path.DirectorySeparatorChar)))
                             {
                                 imageTools.Images.Add(file2, img2);
                             }

@@ -51,7 +51,7 @@ namespace Easy_Connect_Designer
             
             try
             {
-                i = new Bitmap(Image.FromFile(ImgPath), new Size(50,50));
+                i = new Bitmap(Image.FromFile(ImgPath.Replace('\\', System.IO.Path.DirectorySeparatorChar)), new Size(50,50));
                 i.MakeTransparent();
             }
             catch(Exception){}
@@ -83,7 +83,7 @@ namespace Easy_Connect_Designer
                 {
                     try
                     {
-                        Bitmap img = new Bitmap(ImgPath);
+                        Bitmap img = new Bitmap(ImgPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                         img.MakeTransparent();
                         g.DrawImage(img, l[0].X - 40 * _Coef, l[0].Y, 36 * _Coef, 35 * _Coef);
                     }

@@ -453,15 +453,15 @@ namespace Easy_Connect_Designer
             public override void OnEndPage(PdfWriter writer, iTextSharp.text.Document document)
             {
                 base.OnEndPage(writer, document);
-                iTextSharp.text.Font baseFont12 = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10f,
+                iTextSharp.text.Font baseFont12 = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10f,
                     iTextSharp.text.Font.NORMAL,
-                    iTextSharp.text.BaseColor.BLACK);
-                iTextSharp.text.Font baseFontTitre = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12f,
+                    iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font baseFontTitre = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12f,
                     iTextSharp.text.Font.BOLD,
-                    iTextSharp.text.BaseColor.BLACK);
-                iTextSharp.text.Font baseFontCommun = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8f,
+                    iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font baseFontCommun = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8f,
                     iTextSharp.text.Font.BOLD,
-                    iTextSharp.text.BaseColor.BLACK);
+                    iTextSharp.text.BaseColor.Black);
                 PdfPTable tb = new PdfPTable(3);
                 PdfPTable tbsoc = new PdfPTable(1);
                 PdfPTable tbpdf = new PdfPTable(1);
