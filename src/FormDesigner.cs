@@ -995,6 +995,7 @@ namespace Easy_Connect_Designer
                         ((cTexte)_SelectedElt).text = fdt.text;
                         ((cTexte)_SelectedElt).alignement = fdt.alignement;
                     }
+                    else _elt.RemoveItem(_SelectedElt);
                     fdt.Close();
                     fdt.Dispose();
                     _elt.UnSelect();
@@ -1014,7 +1015,7 @@ namespace Easy_Connect_Designer
                         if (_elt.getConnection(_SelectedElt, _SelectionHand, e.X, e.Y, _DrawingTopLeft, _DrawingCoef) != null) state = 0;
                         else
                         {
-                            PointF tableauxpoints = new PointF(e.X, e.Y);
+                            PointF tableauxpoints = new PointF((e.X + _DrawingTopLeft.X) / _DrawingCoef, (e.Y + _DrawingTopLeft.Y) / _DrawingCoef);
                             tmpc.Add(tableauxpoints);
                         }
                     }
@@ -1452,7 +1453,6 @@ namespace Easy_Connect_Designer
         /// Builds a selected cable from an article, placed above all items. When neither the
         /// article nor the caller gives a point count, the cable is drawn interactively (state 5)
         /// starting from two points. Otherwise it gets that many points and state returns to 0.
-        /// Reads DragNode, so it only works during a drop.
         /// </summary>
         cCable PlotCable(cArticle _art,float x , float y , int nbpoints)
         {
@@ -1486,7 +1486,7 @@ namespace Easy_Connect_Designer
             cable.Selected = true;
             _SelectedElt = cable;
             orderBeforeSelect = cable.Order;
-            cable.Ref = DragNode.Text.Substring(0, 5);
+            cable.Ref = _art.Ref;
             cable.ImgPath = cServices.AppFolder + "images\\" + _art.Image;
             return cable;
         }

@@ -341,6 +341,9 @@ namespace Easy_Connect_Designer
                 else if (_prop == "PenColor") _e.pen = new Pen(Color.FromArgb(Int32.Parse(_value)));
                 else if (_prop == "PenWidth") _e.pen.Width = Single.Parse(_value);
                 else if (_prop == "BrushColor") _e.brush = new SolidBrush(Color.FromArgb(Int32.Parse(_value)));
+                else if (_prop == "idPack") _e.idPack = Int32.Parse(_value);
+                else if (_prop == "inPack") _e.inPack = Boolean.Parse(_value);
+                else if (_prop == "refPack") _e.refPack = _value;
 
                 if (_e.GetType() == typeof(cPicture))
                 {
@@ -383,8 +386,6 @@ namespace Easy_Connect_Designer
                         ((cComposant)_e).ImgPathAllume = "O" + _value;
                     }
                     if (_prop == "ComposantImgDessinPath") ((cComposant)_e).ImgPathDessin = _value;
-                    if (_prop == "idPack") ((cComposant)_e).idPack = Int32.Parse(_value);
-                    if (_prop == "inPack") ((cComposant)_e).inPack = Boolean.Parse(_value);
                     // InitWireInput runs when hasWire is read, before WireX and WireY.
                     // WriteElement(cComposant) writes hasWire first to keep this order.
                     if (_prop == "hasWire") { ((cComposant)_e).hasWire = Boolean.Parse(_value); ((cComposant)_e).InitWireInput(); }
@@ -572,6 +573,9 @@ namespace Easy_Connect_Designer
             _fic.WriteElementString("CableImgPath", getFileNameFromPath(_e.ImgPath));
             _fic.WriteElementString("CableLong", _e.Long.ToString());
             _fic.WriteElementString("CableUnit", _e.Unit);
+            _fic.WriteElementString("idPack", _e.idPack.ToString());
+            _fic.WriteElementString("inPack", _e.inPack.ToString());
+            _fic.WriteElementString("refPack", _e.refPack);
             foreach (PointF p in _e.GetPoints())
             {
                 _fic.WriteStartElement("LinesPoint");
@@ -594,6 +598,7 @@ namespace Easy_Connect_Designer
             _fic.WriteElementString("ComposantImgAllumePath", getFileNameFromPath(_e.ImgPathAllume));
             _fic.WriteElementString("idPack", _e.idPack.ToString());
             _fic.WriteElementString("inPack", _e.inPack.ToString());
+            _fic.WriteElementString("refPack", _e.refPack);
             _fic.WriteElementString("hasWire", _e.hasWire.ToString());
             // Wire coordinates are written only when the matching flag is true, and always after
             // the flag itself.
