@@ -2007,7 +2007,7 @@ namespace Easy_Connect_Designer
             {
                 _DrawingCoef = (float)(e.MarginBounds.Height) / (Bottom - Top);
             }
-            _DrawingTopLeft = new PointF((Left - e.MarginBounds.Left) * _DrawingCoef, (Top - e.MarginBounds.Top) * _DrawingCoef);
+            _DrawingTopLeft = new PointF(Left * _DrawingCoef - e.MarginBounds.Left, Top * _DrawingCoef - e.MarginBounds.Top);
             Graphics graph = e.Graphics;
             graph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             // Cleared so selection marks are not printed.
