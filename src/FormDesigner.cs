@@ -1331,6 +1331,7 @@ namespace Easy_Connect_Designer
                         c.filepath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Easyconnect\\components\\" + DragNode.ImageKey;
                     }
                     _SelectedElt = c;
+                    _MultiSelectedElt = new List<cElement>(); _MultiSelection = false; _MultiSelectedElt.Add(c);
                     _elt.AddItem(c);
                     c = null;
                     state = 0;
@@ -1485,6 +1486,7 @@ namespace Easy_Connect_Designer
             cable.Order = _elt.Items().Count;
             cable.Selected = true;
             _SelectedElt = cable;
+            _MultiSelectedElt = new List<cElement>(); _MultiSelection = false; _MultiSelectedElt.Add(cable);
             orderBeforeSelect = cable.Order;
             cable.Ref = _art.Ref;
             cable.ImgPath = cServices.AppFolder + "images\\" + _art.Image;

@@ -105,7 +105,13 @@ namespace LightingDesigner.Tests
                 Assert.DoesNotContain(d.Items<cComposant>(), c => c.Ref == "KT001");
 
                 d.Drop("", 300, 400, "STD", "wall.png");
-                Assert.EndsWith("wall.png", d.Items<cPicture>()[0].filepath);
+                cPicture picture = d.Items<cPicture>()[0];
+                Assert.EndsWith("wall.png", picture.filepath);
+
+                // the dropped item is the one a drag moves
+                d.Down(picture.X + 5, picture.Y + 5); d.Move(picture.X + 25, picture.Y + 5); d.Up(picture.X + 25, picture.Y + 5);
+                Assert.Equal(280, picture.X);
+                Assert.Equal(160, lamp.X);
             }
         }
 
