@@ -92,10 +92,10 @@ namespace Easy_Connect_Designer
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Hide rather than Close keeps the form alive, so the caller can read Ok, _optionRef
-            // and _optionCouleur afterwards.
+            // Ending the dialog through DialogResult hides it without disposing it, so the caller
+            // can read Ok, _optionRef and _optionCouleur afterwards, and the owner is enabled again.
             Ok = true;
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
 
@@ -193,7 +193,7 @@ namespace Easy_Connect_Designer
         private void button2_Click(object sender, EventArgs e)
         {
             Ok = false;
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
 

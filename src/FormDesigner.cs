@@ -2075,11 +2075,11 @@ namespace Easy_Connect_Designer
 
         private void FormDesigner_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Control == true && e.KeyValue == 83) // ctrl+S save'
+            if (e.Control == true && e.KeyCode == Keys.S) // ctrl+S save'
             {
                 Save(_projectFileName);
             }
-            else if (e.Control == true && e.KeyValue == 80) // ctrl+P print
+            else if (e.Control == true && e.KeyCode == Keys.P) // ctrl+P print
             {
                 PrintProjet();
             }
@@ -2184,6 +2184,16 @@ namespace Easy_Connect_Designer
         {
             FormAboutBox a = new FormAboutBox();
             a.ShowDialog();
+        }
+
+        /// <summary>
+        /// The arrow keys move the selection (FormDesigner_KeyDown) rather than the focus between
+        /// the buttons.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (_focusDansDrawing && (keyData == Keys.Left || keyData == Keys.Up || keyData == Keys.Right || keyData == Keys.Down)) return false;
+            return base.ProcessDialogKey(keyData);
         }
 
         private void FormDesigner_KeyDown(object sender, KeyEventArgs e)

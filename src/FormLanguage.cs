@@ -11,12 +11,12 @@ namespace Easy_Connect_Designer
         }
 
         /// <summary>
-        /// Hides rather than closes, so the form and its checked radio button stay readable through
-        /// GetLang afterwards.
+        /// Ends the dialog without disposing it, so the form and its checked radio button stay
+        /// readable through GetLang afterwards.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -205,6 +205,7 @@ namespace LightingDesigner.Tests
                 d.Down(50, 30); d.Up(50, 30);
                 d.Down(111, 61); d.Move(131, 71); d.Up(131, 71);
                 Assert.Equal(new SizeF(121, 61), new SizeF(r[0].Width, r[0].Height));
+                Assert.False((bool)d.Call("ProcessDialogKey", Keys.Right));
                 d.Key(Keys.Right, false);
                 Assert.Equal(11, r[0].X);
 
@@ -294,7 +295,9 @@ namespace LightingDesigner.Tests
                 d.Click("toolNewPage_Click");
                 d.Click("toolStripRectangle_Click");
                 d.Drag(10, 10, 110, 60);
-                Assert.True((bool)d.Call("Save", file));
+                d.Set("_projectFileName", file);
+                d.Key(Keys.Control | Keys.S);
+                Assert.False(d.Get<bool>("isModified"));
             }
             using (Designer d = new Designer(file))
             {

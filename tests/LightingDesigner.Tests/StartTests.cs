@@ -5,6 +5,9 @@ using System.Reflection;
 using Easy_Connect_Designer;
 using Xunit;
 
+// The program's state (app folder, labels, user) is static: the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LightingDesigner.Tests
 {
     /// <summary>
