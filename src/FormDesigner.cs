@@ -2384,14 +2384,15 @@ namespace Easy_Connect_Designer
 
         }
 
+        // The current page is _tabcurrent: typing a page name in the box clears SelectedIndex.
         private void toolPageNext_Click(object sender, EventArgs e)
         {
-            if (toolPages.SelectedIndex < toolPages.Items.Count - 1) toolPages.SelectedIndex++;
+            if (_tabcurrent < toolPages.Items.Count - 1) toolPages.SelectedIndex = _tabcurrent + 1;
         }
 
         private void toolPagePrev_Click(object sender, EventArgs e)
         {
-            if (toolPages.SelectedIndex > 0) toolPages.SelectedIndex--;
+            if (_tabcurrent > 0) toolPages.SelectedIndex = _tabcurrent - 1;
         }
 
         private void button2_Click(object sender, EventArgs e)

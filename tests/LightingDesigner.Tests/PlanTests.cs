@@ -269,6 +269,7 @@ namespace LightingDesigner.Tests
                 d.Click("toolStripRectangle_Click");
                 d.Drag(10, 10, 110, 60);
                 ComboBox pages = d.Get<ToolStripComboBox>("toolPages").ComboBox;
+                pages.SelectedIndex = -1;
                 pages.Text = "Garden";
                 d.Call("toolPages_KeyPress", null, new KeyPressEventArgs('\r'));
                 d.Click("toolPagePrev_Click");
