@@ -377,6 +377,15 @@ namespace Easy_Connect_Designer
 
             doc.Add(tb);
 
+            // The quote's observations follow the totals; an order leaves them out.
+            if (type == "devis" && !string.IsNullOrEmpty(devisObservations))
+            {
+                doc.Add(new iTextSharp.text.Paragraph(" ", fontCell));
+                doc.Add(new iTextSharp.text.Paragraph(
+                    Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE4") + " :", fontTitle));
+                doc.Add(new iTextSharp.text.Paragraph(devisObservations, fontCell));
+            }
+
             // fermeture du document pdf
             doc.Close();
         }
@@ -420,7 +429,8 @@ namespace Easy_Connect_Designer
 
             public ITextEvents(cUser user, cDevis devis, string type)
             {
-                this.user = user;
+                // Without a user the company block is left blank.
+                this.user = user ?? new cUser();
                 this._devis = devis;
                 this._type = type;
             }
@@ -526,10 +536,14 @@ namespace Easy_Connect_Designer
                 // empty.
                 if (_type == "devis")
                 {
+                    // The quote's own number and date are printed when set; without a date the
+                    // print date stands in.
                     string _title = "DEVIS";
+                    if (!string.IsNullOrEmpty(_devis.devisNum)) _title = _title + " N° " + _devis.devisNum;
+                    DateTime _date = _devis.devisDate == default(DateTime) ? PrintTime : _devis.devisDate;
                     iTextSharp.text.pdf.PdfPCell c18 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(_title, baseFontTitre));
                     c18.Border = 0;
-                    iTextSharp.text.pdf.PdfPCell c19 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Date : " + PrintTime.ToShortDateString(), baseFont12));
+                    iTextSharp.text.pdf.PdfPCell c19 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Date : " + _date.ToShortDateString(), baseFont12));
                     c19.Border = 0;
                     iTextSharp.text.pdf.PdfPCell c19a = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(_devis.prenomClient + " " + _devis.nomClient, baseFontCommun));
                     c19a.Border = 0;

@@ -23,7 +23,6 @@ namespace Easy_Connect_Designer
 
         public void FillDevisFromSchema(cElementsList _elt, cArticlesList _baseArticle)
         {
-            cTarif _tarif = null;
             List<int> lstPack = new List<int>();
             int numLigne = 1;
             // Schema-built lines are zeroed rather than dropped so that a line still on the
@@ -74,43 +73,20 @@ namespace Easy_Connect_Designer
                         if (ce.GetType() == typeof(cComposant))
                         {
                             cComposant composant = (cComposant)ce;
-                            if (refForDevis == "") { refForDevis = composant.Ref; }
+                            if (string.IsNullOrEmpty(refForDevis)) { refForDevis = composant.Ref; }
                             ld.refArticle = refForDevis;
                             ld.libelleArticle = _baseArticle.Items[refForDevis].GetLib(Program.lang.CodeLangue);
-                            if (Program.user != null)
-                            {
-                                _tarif = Program.user.getObjTarif(ld.refArticle);
-                                ld.prixachat = Program.user.getTarifParRef(ld.refArticle);
-                                // Selling price is the purchase price times the user's
-                                // coefficient. For example, 10 × 1.5 = 15.
-                                ld.PUHT = ld.prixachat * Program.user.coeffvente;
-                                // The VAT rate is rounded to the currency's number of decimals.
-                                ld.tva = Math.Round(_tarif.txTVA, Program.config.Devise.NbDecimales);
-                                ld.ecotaxe = _tarif.EcoTaxe;
-                                // The eco-tax is shown only as text added to the label. It is not
-                                // added to PUHT.
-                                if (ld.ecotaxe != 0) { ld.libelleArticle = ld.libelleArticle + Environment.NewLine + Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE21")+ Program.config.Devise.Format(ld.ecotaxe); }
-                            }
-                            else { ld.prixachat = 0; ld.PUHT = 0; ld.tva = 0; ld.ecotaxe = 0; }
+                            SetPrixFromTarif(ld);
                             ld.image = composant.CreateMiniature();
                         }
 
                         if (ce.GetType() == typeof(cCable))
                         {
                             cCable cable = (cCable)ce;
-                            if (refForDevis == "") { refForDevis = cable.Ref; }
+                            if (string.IsNullOrEmpty(refForDevis)) { refForDevis = cable.Ref; }
                             ld.refArticle = refForDevis;
                             ld.libelleArticle = _baseArticle.Items[refForDevis].GetLib(Program.lang.CodeLangue);
-                            if (Program.user != null)
-                            {
-                                _tarif = Program.user.getObjTarif(ld.refArticle);
-                                ld.prixachat = Program.user.getTarifParRef(ld.refArticle);
-                                ld.PUHT = ld.prixachat * Program.user.coeffvente;
-                                ld.tva = Math.Round(_tarif.txTVA, Program.config.Devise.NbDecimales);
-                                ld.ecotaxe = _tarif.EcoTaxe;
-                                if (ld.ecotaxe!=0) { ld.libelleArticle = ld.libelleArticle + Environment.NewLine +  Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE21") + Program.config.Devise.Format( ld.ecotaxe); }
-                            }
-                            else { ld.prixachat = 0; ld.PUHT = 0; ld.tva = 0; ld.ecotaxe = 0; }
+                            SetPrixFromTarif(ld);
                             ld.image = cable.CreateMiniature();
                         }
 
@@ -135,6 +111,33 @@ namespace Easy_Connect_Designer
             }
             //on supprime les lignes à zéro
             liste.RemoveAll(ld => (ld.ligneCustom == false) && (ld.quantite == 0));
+        }
+
+        /// <summary>
+        /// Prices a schema line from Program.user's tariffs. No user, no tariff file or a ref
+        /// missing from the tariffs give a price of 0; then the VAT rate is the user's default
+        /// one (0 without a user), so a price typed in later gets a sensible total.
+        /// </summary>
+        private static void SetPrixFromTarif(cLigneDevis ld)
+        {
+            ld.prixachat = 0; ld.PUHT = 0; ld.tva = 0; ld.ecotaxe = 0;
+            if (Program.user == null) return;
+            cTarif _tarif = null;
+            if (Program.user.tarifs != null) _tarif = Program.user.getObjTarif(ld.refArticle);
+            if (_tarif == null)
+            {
+                ld.tva = Math.Round(Program.user.TVAdefaut, Program.config.Devise.NbDecimales);
+                return;
+            }
+            ld.prixachat = Program.user.getTarifParRef(ld.refArticle);
+            // Selling price is the purchase price times the user's coefficient. For example,
+            // 10 × 1.5 = 15.
+            ld.PUHT = ld.prixachat * Program.user.coeffvente;
+            // The VAT rate is rounded to the currency's number of decimals.
+            ld.tva = Math.Round(_tarif.txTVA, Program.config.Devise.NbDecimales);
+            ld.ecotaxe = _tarif.EcoTaxe;
+            // The eco-tax is shown only as text added to the label. It is not added to PUHT.
+            if (ld.ecotaxe != 0) { ld.libelleArticle = ld.libelleArticle + Environment.NewLine + Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE21") + Program.config.Devise.Format(ld.ecotaxe).Trim(); }
         }
 
         public cLigneDevis GetLigneSousTotal()
