@@ -74,6 +74,8 @@ namespace Easy_Connect_Designer
             this.txtUrlSheet = new System.Windows.Forms.TextBox();
             this.labUrlInstruct = new System.Windows.Forms.Label();
             this.txtUrlInstruct = new System.Windows.Forms.TextBox();
+            this.labImageAllume = new System.Windows.Forms.Label();
+            this.txtImageAllume = new System.Windows.Forms.TextBox();
             this.labLinked = new System.Windows.Forms.Label();
             this.txtLinked = new System.Windows.Forms.TextBox();
             this.labLinkedInPack = new System.Windows.Forms.Label();
@@ -148,6 +150,8 @@ namespace Easy_Connect_Designer
             this.tableLayoutPanel1.Controls.Add(this.txtUrlSheet, 3, 13);
             this.tableLayoutPanel1.Controls.Add(this.labUrlInstruct, 0, 14);
             this.tableLayoutPanel1.Controls.Add(this.txtUrlInstruct, 1, 14);
+            this.tableLayoutPanel1.Controls.Add(this.labImageAllume, 2, 14);
+            this.tableLayoutPanel1.Controls.Add(this.txtImageAllume, 3, 14);
             this.tableLayoutPanel1.Controls.Add(this.labLinked, 0, 15);
             this.tableLayoutPanel1.Controls.Add(this.txtLinked, 1, 15);
             this.tableLayoutPanel1.Controls.Add(this.labLinkedInPack, 2, 15);
@@ -580,6 +584,20 @@ namespace Easy_Connect_Designer
             this.txtUrlInstruct.Name = "txtUrlInstruct";
             this.txtUrlInstruct.TabIndex = 57;
             // 
+            // labImageAllume
+            // 
+            this.labImageAllume.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labImageAllume.AutoSize = true;
+            this.labImageAllume.Name = "labImageAllume";
+            this.labImageAllume.TabIndex = 62;
+            this.labImageAllume.Text = "Image allumée";
+            // 
+            // txtImageAllume
+            // 
+            this.txtImageAllume.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtImageAllume.Name = "txtImageAllume";
+            this.txtImageAllume.TabIndex = 63;
+            // 
             // labLinked
             // 
             this.labLinked.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -710,6 +728,8 @@ namespace Easy_Connect_Designer
         private System.Windows.Forms.TextBox txtUrlSheet;
         private System.Windows.Forms.Label labUrlInstruct;
         private System.Windows.Forms.TextBox txtUrlInstruct;
+        private System.Windows.Forms.Label labImageAllume;
+        private System.Windows.Forms.TextBox txtImageAllume;
         private System.Windows.Forms.Label labLinked;
         private System.Windows.Forms.TextBox txtLinked;
         private System.Windows.Forms.Label labLinkedInPack;

@@ -69,6 +69,7 @@ namespace Easy_Connect_Designer
             txtArticleIntegre.Text = _a.ArticleIntegre;
             txtImage.Text = _a.Image;
             txtImageDessin.Text = _a.ImageDessin;
+            txtImageAllume.Text = _a.ImageAllume;
             txtPhotoSize.Text = _a.PhotoSize;
             txtUrlSheet.Text = _a.urlSheet;
             txtUrlInstruct.Text = _a.urlInstruct;
@@ -103,7 +104,8 @@ namespace Easy_Connect_Designer
 
         /// <summary>
         /// Builds a new article from the boxes, or returns null after telling which value is
-        /// wrong. Actif and ImageAllume have no box and are kept from the loaded article.
+        /// wrong. Actif has no box (articles.xml does not hold it) and is kept from the loaded
+        /// article.
         /// </summary>
         private cArticle ReadArticle()
         {
@@ -146,6 +148,7 @@ namespace Easy_Connect_Designer
             a.ArticleIntegre = txtArticleIntegre.Text;
             a.Image = txtImage.Text;
             a.ImageDessin = txtImageDessin.Text;
+            a.ImageAllume = txtImageAllume.Text;
             a.PhotoSize = txtPhotoSize.Text;
             a.urlSheet = txtUrlSheet.Text;
             a.urlInstruct = txtUrlInstruct.Text;
@@ -155,7 +158,6 @@ namespace Easy_Connect_Designer
             if (_art != null)
             {
                 a.Actif = _art.Actif;
-                a.ImageAllume = _art.ImageAllume;
             }
 
             return a;

@@ -222,11 +222,6 @@ namespace Easy_Connect_Designer
                         Directory.CreateDirectory(fullPath);
                     }
                     fullPath = fullPath + "tarifs.csv";
-                    this._tarifCSVFilename = fullPath;
-                    if (File.Exists(fullPath))
-                    {
-                        File.Delete(fullPath);
-                    }
                     OpenFileDialog dialog = new OpenFileDialog();
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
@@ -235,19 +230,24 @@ namespace Easy_Connect_Designer
                         {
                             progress.Show();
                             progress.Caption = @"Vérification des fichiers pour envoi ...";
+                            // The file is read once on its own first: a bad line throws here and
+                            // leaves the staged CSV, the loaded tariffs and the list as they were.
+                            new cUser().LoadTarifs(dialog.FileName);
                             // Overwrite is allowed, so reloading a CSV for the same code replaces
                             // the staged copy.
                             File.Copy(dialog.FileName, fullPath,true);
+                            this._tarifCSVFilename = fullPath;
 
                             this._user.LoadTarifs(fullPath);
                             this.ChargeTarifs(ref progress);
+                            progress.Close();
+                            MessageBox.Show("Tarif exporté. Code Tarif : " + str, "UPLOAD TARIF", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         catch (Exception exception)
                         {
+                            progress.Close();
                             MessageBox.Show("Erreur : " + exception.Message);
                         }
-                        progress.Close();
-                        MessageBox.Show("Tarif exporté. Code Tarif : " + str, "UPLOAD TARIF", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
             }
@@ -263,7 +263,15 @@ namespace Easy_Connect_Designer
             dialog.Filter = "Fichier de mise à jour de tarifs (*.dat)|*.dat";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                this.CreateTarifFile(dialog.FileName);
+                try
+                {
+                    this.CreateTarifFile(dialog.FileName);
+                    MessageBox.Show("Génération terminée !");
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show("Erreur : " + exception.Message);
+                }
             }
         }
 
@@ -726,13 +734,15 @@ namespace Easy_Connect_Designer
                     try
                     {                        
                         progress.Caption = "Chargement";
-                        this.ChargeListe(this._ArtList, ref progress);
+                        // Bumped and saved before ChargeListe, so the labels show the new version.
                         cUpdate.IncrementLocalBDVersion();
                         cBase.SaveArticles(ref this._ArtList, cServices.AppFolder + "articles.xml");
+                        this.ChargeListe(this._ArtList, ref progress);
 
                     }
-                    catch
+                    catch (Exception exception)
                     {
+                        MessageBox.Show("Erreur : " + exception.Message);
                     }
                     progress.Close();
                 }
@@ -840,7 +850,7 @@ namespace Easy_Connect_Designer
         {
             try
             {
-                Process.Start(cServices.AppFolder);
+                Process.Start(cServices.AppFolder.Replace('\\', Path.DirectorySeparatorChar));
             }
             catch (Exception exception)
             {
@@ -1126,14 +1136,14 @@ namespace Easy_Connect_Designer
                 this.cbMillierSep.Items.Add("Aucun");
                 this.cbMillierSep.Items.Add("Espace");
                 this.cbMillierSep.Items.Add(",");
-                // Items.Clear resets the selection. A MillierSep value other than "", "E" or ","
+                // Items.Clear resets the selection. A MillierSep value other than "", "E", " " or ","
                 // therefore leaves the combo with no selection, and GetDevise then reads it back
                 // as "".
                 if (this._conf.Devise.MillierSep == "")
                 {
                     this.cbMillierSep.SelectedIndex = 0;
                 }
-                if (this._conf.Devise.MillierSep == "E")
+                if (this._conf.Devise.MillierSep == "E" || this._conf.Devise.MillierSep == " ")
                 {
                     this.cbMillierSep.SelectedIndex = 1;
                 }
@@ -2307,8 +2317,8 @@ namespace Easy_Connect_Designer
 
                 string artref = this.itemSelected.SubItems[0].Text;
                 // The row's first column holds the Ref used as the key in _ArtList.Items.
-                cArticle _a = this._ArtList.Items[artref];
-                if (_a != null)
+                cArticle _a;
+                if (this._ArtList.Items.TryGetValue(artref, out _a) && _a != null)
                 {
 
                     FormArticle formArticle = new FormArticle();

@@ -698,6 +698,8 @@ namespace Easy_Connect_Designer
             _fic.WriteElementString("Poids", _a.Poids.ToString());
             _fic.WriteElementString("Image", _a.Image);
             _fic.WriteElementString("ImageDessin", _a.ImageDessin);
+            // Read back by SetArticle like the other values, so a save keeps it.
+            _fic.WriteElementString("ImageAllume", _a.ImageAllume);
             _fic.WriteElementString("Puissance", _a.Puissance.ToString());
             _fic.WriteElementString("PuissanceMax", _a.PuissanceMax.ToString());
             _fic.WriteElementString("Prix", _a.Prix.ToString());
@@ -912,37 +914,42 @@ namespace Easy_Connect_Designer
 		}
         /// <summary>
         /// Imports a tab-separated export. The first line is a header and is skipped. Columns are
-        /// read by fixed index up to 44, so a shorter row throws and the error goes back to the
-        /// caller.
+        /// read by fixed index up to 44: a shorter row, or a file with no article, throws with a
+        /// message saying so, and the error goes back to the caller, which keeps its base.
         /// </summary>
         public static SortedDictionary<string, cArticle> ImportArticleFromTxt(string _Fic)
         {
             SortedDictionary<string, cArticle> les_art = new SortedDictionary<string, cArticle>();
+            StreamReader sr = null;
             try
             {
                 
                 cArticle myArt;
 
                 //ouverture du fichier excel exporté
-                StreamReader sr = new StreamReader(_Fic, System.Text.Encoding.UTF7);
+                sr = new StreamReader(_Fic, System.Text.Encoding.UTF7);
 
                 //lecture et boucle de stockage des infos
                 if (!sr.EndOfStream)
                     sr.ReadLine();
 
+                int line = 1;
                 while (!sr.EndOfStream)
                 {
                     string[] s = sr.ReadLine().Split('\t');
+                    line++;
 
                     // Rows with an empty first column are skipped.
                     if (s[0].ToString().Trim() != "")
                     {
+                        if (s.Length < 45)
+                            throw new Exception("Ligne " + line.ToString() + " : " + s.Length.ToString() + " colonnes, 45 attendues.");
                         myArt = new cArticle();
 
                         myArt.Ref = s[0].ToString();
                         myArt.EAN13 = s[1].ToString();
                         // The euro sign is removed before parsing the price.
-                        if (!Double.TryParse(s[4].ToString().Replace("€", ""), out myArt.Prix)) myArt.Prix = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[4].ToString().Replace("€", "")), out myArt.Prix)) myArt.Prix = 0;
                         //stockage des libelles
                         System.Collections.Hashtable mylangue = new System.Collections.Hashtable();
                         mylangue.Add("FR", s[3].ToString().Replace("\"", ""));
@@ -952,12 +959,12 @@ namespace Easy_Connect_Designer
                         mylangue.Add("IT", s[9].ToString().Replace("\"", ""));
                         mylangue.Add("PT", s[10].ToString().Replace("\"", ""));
                         myArt.Lib = mylangue;
-                        if (!Double.TryParse(s[11].ToString(), out myArt.Longueur)) myArt.Longueur = 0;
-                        if (!Double.TryParse(s[12].ToString(), out myArt.Largeur)) myArt.Largeur = 0;
-                        if (!Double.TryParse(s[13].ToString(), out myArt.Hauteur)) myArt.Hauteur = 0;
-                        if (!Double.TryParse(s[15].ToString(), out myArt.Poids)) myArt.Poids = 0;
-                        if (!Double.TryParse(s[27].ToString(), out myArt.Puissance)) myArt.Puissance = 0;
-                        if (!Double.TryParse(s[28].ToString(), out myArt.PuissanceMax)) myArt.PuissanceMax = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[11].ToString()), out myArt.Longueur)) myArt.Longueur = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[12].ToString()), out myArt.Largeur)) myArt.Largeur = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[13].ToString()), out myArt.Hauteur)) myArt.Hauteur = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[15].ToString()), out myArt.Poids)) myArt.Poids = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[27].ToString()), out myArt.Puissance)) myArt.Puissance = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[28].ToString()), out myArt.PuissanceMax)) myArt.PuissanceMax = 0;
                         myArt.Image = s[23].ToString();
                         // Linked refs in this export are comma-separated, unlike the ';' used in
                         // the XML catalogue.
@@ -965,10 +972,10 @@ namespace Easy_Connect_Designer
                         myArt.ArticleIntegre = s[32].ToString();
                         if (!Int32.TryParse(s[33].ToString(), out myArt.NbPiecePack)) myArt.NbPiecePack = 1;
                         myArt.ImageDessin = s[34].ToString();
-                        if (!Double.TryParse(s[35].ToString(), out myArt.Couleur)) myArt.Couleur = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[35].ToString()), out myArt.Couleur)) myArt.Couleur = 0;
                         if (!Int32.TryParse(s[36].ToString(), out myArt.NbEntrees)) myArt.NbEntrees = 0;
                         if (!Int32.TryParse(s[37].ToString(), out myArt.NbSorties)) myArt.NbSorties = 0;
-                        if (!Double.TryParse(s[38].ToString(), out myArt.LongueurCable)) myArt.LongueurCable = 0;
+                        if (!Double.TryParse(Program.string2Dec(s[38].ToString()), out myArt.LongueurCable)) myArt.LongueurCable = 0;
                         if (!Int32.TryParse(s[39].ToString(), out myArt.NbPointCable)) myArt.NbPointCable = -1;
                         myArt.LinkedInPack = StringToList(s[40].ToString());
 
@@ -984,7 +991,7 @@ namespace Easy_Connect_Designer
                         {
                             myArt.TypeArticle = -1;// gérer le cas des autres articles
                         }
-                        if (!Double.TryParse(s[41].ToString(), out myArt.CoefTaille)) myArt.CoefTaille = 1;
+                        if (!Double.TryParse(Program.string2Dec(s[41].ToString()), out myArt.CoefTaille)) myArt.CoefTaille = 1;
                         myArt.PhotoSize = s[42].ToString();
                         myArt.urlSheet = s[43].ToString();
                         myArt.urlInstruct = s[44].ToString();
@@ -996,15 +1003,19 @@ namespace Easy_Connect_Designer
 
                 sr.Close();
                 sr.Dispose();
+                if (les_art.Count == 0)
+                    throw new Exception("Aucun article dans le fichier.");
                 return les_art;
             }
             catch (Exception er)
             {
+                if (sr != null) sr.Close();
                 throw er;
             }
         }
         /// <summary>
-        /// Splits on commas and skips empty pieces. For example, "A,,B" gives ["A","B"].
+        /// Splits on commas, trims the pieces and skips empty ones. For example, "A,, B" gives
+        /// ["A","B"].
         /// </summary>
         public static List<string> StringToList(string _s)
         {
@@ -1023,6 +1034,8 @@ namespace Easy_Connect_Designer
                     value = "";
                 }
             }
+            // The last piece is trimmed as the others are: "A, B" gives ["A","B"].
+            value = value.Trim();
             if (value != "") values.Add(value);
             return values;
         }
