@@ -22,6 +22,13 @@ namespace Easy_Connect_Designer
 		public static int tarifs_nbcar = 6;
 		public static bool tarifs_disablekey = false;
 
+		// Where the user's tariffs are read, as FormDesigner.button1_Click reloads them; the
+		// settings window moves a downloaded package's tarifs.csv here.
+		public static string TarifsFile
+		{
+			get { return cServices.AppFolder + "Easyconnect//tarifs.csv"; }
+		}
+
 		[STAThread]
 		static void Main(string[] args)
 		{
@@ -40,7 +47,16 @@ namespace Easy_Connect_Designer
 
 			if (updatefile != "")
 			{
-				Process.Start(updatefile);
+				// The setup downloaded by the settings window; a refused start (elevation
+				// declined, no handler for the file) is told rather than thrown.
+				try
+				{
+					Process.Start(updatefile);
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message + Environment.NewLine + updatefile);
+				}
 			}
 		}
 
@@ -119,7 +135,7 @@ namespace Easy_Connect_Designer
 				}
 				try
 				{
-					user.LoadTarifs(cServices.AppFolder + "Easyconnect//tarifs.csv");
+					user.LoadTarifs(TarifsFile);
 				}
 				catch (Exception ex)
 				{

@@ -22,6 +22,13 @@ namespace Easy_Connect_Designer
         public static string BD_Version = "";
         public static string ECD_Version = "";
 
+        // Names of the published article base and setup file, as FormConfigBase uploads them.
+        public const string BaseFileName = "DBUpdateFile.zip";
+        public const string SetupFileName = "SetupEasyConnect.msi";
+
+        // When set, replaces the "urlupdate" appSettings key (tests point it at their own server).
+        internal static string UrlOverride = null;
+
         /// <summary>
         /// Adds one to the local base version, read from articles.xml first if it is not known
         /// yet. A version that is not a whole number restarts at 1.
@@ -49,13 +56,13 @@ namespace Easy_Connect_Designer
         }
 
         /// <summary>
-        /// Reads the published ecd.ver. When the address is not set or the download fails, the
-        /// web versions keep their previous values.
+        /// Reads the published ecd.ver and tells whether it could be read. When the address is not
+        /// set or the download fails, the web versions keep their previous values.
         /// </summary>
-        public static void checkWebVersion()
+        public static bool checkWebVersion()
         {
             string url = GetUrlUpdate();
-            if (url == "") return;
+            if (url == "") return false;
 
             try
             {
@@ -70,8 +77,32 @@ namespace Easy_Connect_Designer
                 ReadFicVersion(content, ref softVer, ref bdVer);
                 if (softVer != null) ECD_Version = softVer;
                 if (bdVer != null) BD_Version = bdVer;
+                return true;
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// True when the published version is above the local one, comparing the dot-separated
+        /// numbers one by one ("1.0.10.0" is above "1.0.9.0", "3" above "2"); a missing part counts
+        /// as 0 and an empty published version is never newer.
+        /// </summary>
+        public static bool IsNewer(string webVer, string localVer)
+        {
+            if (webVer == null || webVer.Trim() == "") return false;
+            string[] w = webVer.Trim().Split('.');
+            string[] l = (localVer ?? "").Trim().Split('.');
+            for (int i = 0; i < Math.Max(w.Length, l.Length); i++)
+            {
+                long a, b;
+                if (i >= w.Length || !Int64.TryParse(w[i], out a)) a = 0;
+                if (i >= l.Length || !Int64.TryParse(l[i], out b)) b = 0;
+                if (a != b) return a > b;
+            }
+            return false;
         }
 
         /// <summary>
@@ -93,16 +124,31 @@ namespace Easy_Connect_Designer
         /// </summary>
         public static string DownloadTarifs(string code)
         {
-            string url = GetUrlUpdate();
-            if (url == "" || code == null || code == "") return "";
+            if (code == null || code == "") return "";
+            return DownloadFile("tarifs/" + Uri.EscapeDataString(code) + ".dat", code + ".dat");
+        }
 
-            string file = Path.Combine(Path.GetTempPath(), code + ".dat");
+        /// <summary>
+        /// Downloads &lt;base&gt;&lt;name&gt; (BaseFileName, SetupFileName) into the temp folder
+        /// and returns the local path, or "" when nothing could be downloaded.
+        /// </summary>
+        public static string DownloadFile(string name)
+        {
+            return DownloadFile(name, name);
+        }
+
+        private static string DownloadFile(string urlName, string fileName)
+        {
+            string url = GetUrlUpdate();
+            if (url == "") return "";
+
+            string file = Path.Combine(Path.GetTempPath(), fileName);
             try
             {
                 if (File.Exists(file)) File.Delete(file);
                 using (WebClient wc = new WebClient())
                 {
-                    wc.DownloadFile(url + "tarifs/" + Uri.EscapeDataString(code) + ".dat", file);
+                    wc.DownloadFile(url + urlName, file);
                 }
                 return file;
             }
@@ -143,10 +189,10 @@ namespace Easy_Connect_Designer
         /// </summary>
         private static string GetUrlUpdate()
         {
-            string url;
+            string url = UrlOverride;
             try
             {
-                url = ConfigurationManager.AppSettings["urlupdate"];
+                if (url == null) url = ConfigurationManager.AppSettings["urlupdate"];
             }
             catch (Exception)
             {
