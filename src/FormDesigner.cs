@@ -1962,7 +1962,9 @@ namespace Easy_Connect_Designer
             // page from the previous project would overwrite page 1.
             _elt = _tabelt[_tabcurrent];
             toolPages.SelectedIndex=_tabcurrent;
-            newIdPack = _elt.GetMaxIdPack();
+            // Pack ids must stay unique over all the pages.
+            newIdPack = 0;
+            foreach (cElementsList tmpel in _tabelt) newIdPack = Math.Max(newIdPack, tmpel.GetMaxIdPack());
 			isModified = false;
 			DrawingZone.Invalidate();
             this.Cursor = Cursors.Default;

@@ -291,11 +291,11 @@ namespace LightingDesigner.Tests
                 d.Page.ConnectElt.Add(new cConnections(lamp, 10, source, 0));
                 lamp.RefOption = "EN002";
                 lamp.Couleur = 1;
-                d.Drop("KT001 - x", 600, 300);
                 d.Page.AddItem(new cTexte { X = 5, Y = 5, Width = 50, Height = 50, text = "Hall", font = new Font("Arial", 10), fontcolor = new SolidBrush(Color.Red), alignement = 1 });
                 d.Click("toolNewPage_Click");
                 d.Click("toolStripRectangle_Click");
                 d.Drag(10, 10, 110, 60);
+                d.Drop("KT001 - x", 600, 300);
                 d.Set("_projectFileName", file);
                 d.Key(Keys.Control | Keys.S);
                 Assert.False(d.Get<bool>("isModified"));
@@ -310,11 +310,14 @@ namespace LightingDesigner.Tests
                 Assert.Equal(1, lamp.Couleur);
                 Assert.Equal(1, lamp.InputsUsed);
                 Assert.Single(d.Page.ConnectElt.Items());
-                Assert.Equal(3, comps.FindAll(c => c.inPack && c.refPack == "KT001").Count);
+                List<cElement> pack = pages[1].Items().FindAll(e => e.inPack && e.refPack == "KT001");
+                Assert.Equal(3, pack.Count);
+                // a new pack gets a new id whatever the page
+                Assert.Equal(pack[0].idPack, d.Get<int>("newIdPack"));
                 cTexte t = d.Items<cTexte>()[0];
                 Assert.Equal("Hall", t.text);
                 Assert.Equal(1, t.alignement);
-                Assert.IsType<cRectangle>(Assert.Single(pages[1].Items()));
+                Assert.IsType<cRectangle>(pages[1].Items()[0]);
             }
         }
 
