@@ -26,9 +26,6 @@ namespace Easy_Connect_Designer
         public const string BaseFileName = "DBUpdateFile.zip";
         public const string SetupFileName = "SetupEasyConnect.msi";
 
-        // When set, replaces the "urlupdate" appSettings key (tests point it at their own server).
-        internal static string UrlOverride = null;
-
         /// <summary>
         /// Adds one to the local base version, read from articles.xml first if it is not known
         /// yet. A version that is not a whole number restarts at 1.
@@ -189,10 +186,10 @@ namespace Easy_Connect_Designer
         /// </summary>
         private static string GetUrlUpdate()
         {
-            string url = UrlOverride;
+            string url;
             try
             {
-                if (url == null) url = ConfigurationManager.AppSettings["urlupdate"];
+                url = ConfigurationManager.AppSettings["urlupdate"];
             }
             catch (Exception)
             {

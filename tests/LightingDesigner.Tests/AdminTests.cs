@@ -324,7 +324,7 @@ namespace LightingDesigner.Tests
         /// collection from its loaded configuration at every read, so the value goes there; on .NET
         /// the read-only collection is opened instead.
         /// </summary>
-        private static void SetUrlUpdate(string url)
+        internal static void SetUrlUpdate(string url)
         {
             BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
             Type cm = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", true);

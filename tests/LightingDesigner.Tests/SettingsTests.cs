@@ -203,7 +203,7 @@ namespace LightingDesigner.Tests
                 string code = PublishTariff(server, "LUMEN",
                     "AL012;C-AL012;Customer supply;120;Y;20;0\r\nBA001;C-BA001;Customer beacon;24;N;20;0\r\n", conf, Color.Red);
                 string folder = StartTests.FreshAppFolder();
-                cUpdate.UrlOverride = server.Base;
+                AdminTests.SetUrlUpdate(server.Base);
                 byte[] banner = File.ReadAllBytes(Path.Combine(folder, "env", "bannertopleft.jpg"));
 
                 using (FormDesigner main = new FormDesigner(""))
@@ -270,13 +270,13 @@ namespace LightingDesigner.Tests
                     Assert.DoesNotContain(Lists(main)[0], s => s.Contains("second edition"));
 
                     // no server
-                    cUpdate.UrlOverride = "http://127.0.0.1:" + StandInServer.FreePort() + "/downloads/ECdesigner/";
+                    AdminTests.SetUrlUpdate("http://127.0.0.1:" + StandInServer.FreePort() + "/downloads/ECdesigner/");
                     Ui ui = new Ui().Click<FormParam>("buttonUpdate").Answer("OK").Click<FormParam>("buttonClose");
                     Settings(main, ui);
                     Assert.Equal(new[] { L("FORMPARAM.UPDATENOSERVER") }, ui.Messages);
 
                     // a newer base
-                    cUpdate.UrlOverride = server.Base;
+                    AdminTests.SetUrlUpdate(server.Base);
                     ui = new Ui().Click<FormParam>("buttonUpdate").Answer("OK").Click<FormParam>("buttonClose");
                     Settings(main, ui);
                     Assert.Equal(new[] { string.Format(L("FORMPARAM.UPDATEBASEDONE"), "2") }, ui.Messages);
@@ -391,7 +391,7 @@ namespace LightingDesigner.Tests
 
         public void Dispose()
         {
-            cUpdate.UrlOverride = null;
+            AdminTests.SetUrlUpdate(null);
             try
             {
                 if (!process.HasExited)
