@@ -222,6 +222,11 @@ namespace Easy_Connect_Designer
                         Directory.CreateDirectory(fullPath);
                     }
                     fullPath = fullPath + "tarifs.csv";
+                    this._tarifCSVFilename = fullPath;
+                    if (File.Exists(fullPath))
+                    {
+                        File.Delete(fullPath);
+                    }
                     OpenFileDialog dialog = new OpenFileDialog();
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
@@ -230,13 +235,9 @@ namespace Easy_Connect_Designer
                         {
                             progress.Show();
                             progress.Caption = @"Vérification des fichiers pour envoi ...";
-                            // The file is read once on its own first: a bad line throws here and
-                            // leaves the staged CSV, the loaded tariffs and the list as they were.
-                            new cUser().LoadTarifs(dialog.FileName);
                             // Overwrite is allowed, so reloading a CSV for the same code replaces
                             // the staged copy.
                             File.Copy(dialog.FileName, fullPath,true);
-                            this._tarifCSVFilename = fullPath;
 
                             this._user.LoadTarifs(fullPath);
                             this.ChargeTarifs(ref progress);
@@ -263,15 +264,7 @@ namespace Easy_Connect_Designer
             dialog.Filter = "Fichier de mise à jour de tarifs (*.dat)|*.dat";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                try
-                {
-                    this.CreateTarifFile(dialog.FileName);
-                    MessageBox.Show("Génération terminée !");
-                }
-                catch (Exception exception)
-                {
-                    MessageBox.Show("Erreur : " + exception.Message);
-                }
+                this.CreateTarifFile(dialog.FileName);
             }
         }
 
@@ -740,9 +733,8 @@ namespace Easy_Connect_Designer
                         this.ChargeListe(this._ArtList, ref progress);
 
                     }
-                    catch (Exception exception)
+                    catch
                     {
-                        MessageBox.Show("Erreur : " + exception.Message);
                     }
                     progress.Close();
                 }
@@ -2317,8 +2309,8 @@ namespace Easy_Connect_Designer
 
                 string artref = this.itemSelected.SubItems[0].Text;
                 // The row's first column holds the Ref used as the key in _ArtList.Items.
-                cArticle _a;
-                if (this._ArtList.Items.TryGetValue(artref, out _a) && _a != null)
+                cArticle _a = this._ArtList.Items[artref];
+                if (_a != null)
                 {
 
                     FormArticle formArticle = new FormArticle();

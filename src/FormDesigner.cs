@@ -24,7 +24,7 @@ namespace Easy_Connect_Designer
         private cElement _SelectedElt;
 
         private cElement _EltDrag;
-        private List<cElement> _MultiSelectedElt;
+        private List<cElement> _MultiSelectedElt = new List<cElement>();
         private List<cElement> _CopyElt;
         private bool _MultiSelection;
 
@@ -203,6 +203,7 @@ namespace Easy_Connect_Designer
             _tabelt = new List<cElementsList>();
             _tabelt.Add(new cElementsList(Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE7") + " 1"));
             _tabcurrent = 0;
+            _elt = _tabelt[0];
             toolPages.Items.Clear();
             toolPages.Items.Add(Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE7") + " 1");
             toolPages.SelectedIndex = 0;
@@ -225,12 +226,6 @@ namespace Easy_Connect_Designer
 
             myPen = new Pen(Color.Black, 1);
             myBrush = new SolidBrush(Color.White);
-
-            // At this point _tabelt[0] holds null. Setting SelectedIndex above raised
-            // toolPages_SelectedIndexChanged, which copied the still-null _elt into slot 0 and
-            // read it back. This new list becomes page 1 once it is written back on mouse up, page
-            // change, save or basket.
-            _elt = new cElementsList();
 
             isModified = false;
             DrawingZone.AllowDrop = true;
@@ -994,6 +989,7 @@ namespace Easy_Connect_Designer
                         ((cTexte)_SelectedElt).font = fdt.font;
                         ((cTexte)_SelectedElt).text = fdt.text;
                         ((cTexte)_SelectedElt).alignement = fdt.alignement;
+                        isModified = true;
                     }
                     else _elt.RemoveItem(_SelectedElt);
                     fdt.Close();
@@ -1249,6 +1245,7 @@ namespace Easy_Connect_Designer
                     _elt.ConnectElt.removeAllConnections(_elttmp);
                 }
                 _SelectedElt = null;
+                isModified = true;
                 DrawingZone.Invalidate();
             }
             else if (_SelectedElt != null)
@@ -1256,6 +1253,7 @@ namespace Easy_Connect_Designer
                 _elt.RemoveItem(_SelectedElt);
                 _elt.ConnectElt.removeAllConnections(_SelectedElt);
                 _SelectedElt = null;
+                isModified = true;
                 DrawingZone.Invalidate();
             }
             if (checkBoxSwitchOn.Checked) CheckProjectValidity(false);
@@ -1443,6 +1441,7 @@ namespace Easy_Connect_Designer
                 }
                 // In the all-on preview, new items are switched on as well.
                 if (elecMode == 1) _elt.AllumerTout();
+                isModified = true;
                 DrawingZone.Invalidate();
                 DrawingZone.Cursor = GetCursor(state, 0);
                 DragNode = null;
@@ -1826,6 +1825,7 @@ namespace Easy_Connect_Designer
                     {
                         tmpc.RefOption = fda._optionRef;
                         tmpc.Couleur = fda._optionCouleur;
+                        isModified = true;
                         DrawingZone.Invalidate();
                     }
                     fda.Close();
@@ -1863,6 +1863,7 @@ namespace Easy_Connect_Designer
                         tmpc.font = fdt.font;
                         tmpc.fontcolor = fdt.fontcolor;
                         tmpc.alignement = fdt.alignement;
+                        isModified = true;
                         DrawingZone.Invalidate();
                     }
                     fdt.Close();
@@ -2067,6 +2068,7 @@ namespace Easy_Connect_Designer
                 _tabelt.Add(_elt);
                 toolPages.Items.Clear();
                 toolPages.Items.Add(Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE7") + " 1");
+                _tabcurrent = 0;
                 toolPages.SelectedIndex = 0;
                 _SelectedElt = null;
                 isModified = false;
@@ -2161,6 +2163,7 @@ namespace Easy_Connect_Designer
                             _CopyElt.Add(_TMP);
                         }
                         state = 0;
+                        isModified = true;
                         DrawingZone.Invalidate();
                     }
                 }
@@ -2326,6 +2329,7 @@ namespace Easy_Connect_Designer
             _tabelt.Add(new cElementsList(name));
             toolPages.Items.Add(name);
             toolPages.SelectedIndex = toolPages.Items.Count - 1;
+            isModified = true;
         }
 
         /// <summary>
@@ -2372,6 +2376,7 @@ namespace Easy_Connect_Designer
                 // list.
                 _elt = _tabelt[_tabcurrent];
                 toolPages.SelectedIndex = _tabcurrent;
+                isModified = true;
             }
         }
 

@@ -42,52 +42,33 @@ namespace Easy_Connect_Designer
             appliqueLangue();
         }
 
-        /// <summary>
-        /// A label replaces the designer's text only when the label file has it, so an app folder
-        /// filled by an older version still shows readable captions.
-        /// </summary>
-        private static void SetLabel(Control c, string key)
-        {
-            string s = Program.lang.GetLabel(key);
-            if (s != "") c.Text = s;
-        }
-
-        private static void SetLabel(DataGridViewColumn c, string key, string suffix)
-        {
-            string s = Program.lang.GetLabel(key);
-            if (s != "") c.HeaderText = s + suffix;
-        }
-
         private void appliqueLangue()
         {
-            string title = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE1");
-            // Same caption as the basket button that opens this window, when the quote title is
-            // not in the label file.
-            this.Text = title != "" ? title : Program.lang.GetLabel("FORMDESIGNER.APPLIQUELANGUE4");
-            SetLabel(labelNum, "FORMPANIER.APPLIQUELANGUE2");
-            SetLabel(labelDate, "FORMPANIER.APPLIQUELANGUE3");
-            SetLabel(labelObs, "FORMPANIER.APPLIQUELANGUE4");
-            SetLabel(groupBoxClient, "FORMPANIER.APPLIQUELANGUE8");
-            SetLabel(labelNom, "FORMPANIER.APPLIQUELANGUE9");
-            SetLabel(labelPrenom, "FORMPANIER.APPLIQUELANGUE10");
-            SetLabel(labelAdr, "FORMPANIER.APPLIQUELANGUE11");
-            SetLabel(labelCP, "FORMPANIER.APPLIQUELANGUE12");
-            SetLabel(labelVille, "FORMPANIER.APPLIQUELANGUE13");
-            SetLabel(labelTel, "FORMPANIER.APPLIQUELANGUE14");
-            SetLabel(labelMail, "FORMPANIER.APPLIQUELANGUE15");
-            SetLabel(buttonAddLine, "FORMPANIER.APPLIQUELANGUE19");
-            SetLabel(buttonDeleteLine, "FORMPANIER.APPLIQUELANGUE20");
-            SetLabel(buttonPdf, "FORMPANIER.PD_PRINTPAGE1");
-            SetLabel(buttonCommande, "FORMPANIER.PD_PRINTPAGE2");
-            SetLabel(buttonCsv, "FORMPANIER.PD_PRINTPAGE3");
-            SetLabel(buttonClose, "FORMPANIER.PD_PRINTPAGE4");
-            SetLabel(colRef, "FORMPANIER.APPLIQUELANGUE5", "");
-            SetLabel(colLib, "FORMPANIER.APPLIQUELANGUE6", "");
-            SetLabel(colQte, "FORMPANIER.APPLIQUELANGUE7", "");
-            SetLabel(colPU, "FORMPANIER.APPLIQUELANGUE16", "");
-            SetLabel(colRemise, "FORMPANIER.APPLIQUELANGUE17", " (%)");
-            SetLabel(colTVA, "FORMPANIER.APPLIQUELANGUE18", " (%)");
-            SetLabel(colTotal, "FORMPANIER.PD_PRINTPAGE6", "");
+            this.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE1");
+            labelNum.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE2");
+            labelDate.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE3");
+            labelObs.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE4");
+            groupBoxClient.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE8");
+            labelNom.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE9");
+            labelPrenom.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE10");
+            labelAdr.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE11");
+            labelCP.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE12");
+            labelVille.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE13");
+            labelTel.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE14");
+            labelMail.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE15");
+            buttonAddLine.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE19");
+            buttonDeleteLine.Text = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE20");
+            buttonPdf.Text = Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE1");
+            buttonCommande.Text = Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE2");
+            buttonCsv.Text = Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE3");
+            buttonClose.Text = Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE4");
+            colRef.HeaderText = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE5");
+            colLib.HeaderText = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE6");
+            colQte.HeaderText = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE7");
+            colPU.HeaderText = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE16");
+            colRemise.HeaderText = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE17") + " (%)";
+            colTVA.HeaderText = Program.lang.GetLabel("FORMPANIER.APPLIQUELANGUE18") + " (%)";
+            colTotal.HeaderText = Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE6");
         }
 
         private void FormDevis_Load(object sender, EventArgs e)
@@ -105,8 +86,8 @@ namespace Easy_Connect_Designer
             devis = new cDevis();
             if (_tabelt != null && _artlist != null)
                 devis.FillDevisFromSchema(_tabelt, _artlist);
-            // An unnamed page (the first page of a new plan has no name until it is saved and
-            // reopened) is named the way opening a project names it: "Page" and its position.
+            // An unnamed page (one saved with an empty name) is named the way opening a project
+            // names it: "Page" and its position.
             foreach (cSectionDevis s in devis.listSection)
                 if (string.IsNullOrEmpty(s.sectionname))
                     s.sectionname = Program.lang.GetLabel("FORMPANIER.PD_PRINTPAGE7") + " " + s.sectionid;

@@ -100,7 +100,7 @@ namespace Easy_Connect_Designer
             labelWebVersion.Text = web ? string.Format(L("VERSIONWEB"), cUpdate.ECD_Version, cUpdate.BD_Version) : "";
         }
 
-        // ---- 1. Language: FormLanguage, cBase.LoadLanguage and langue.txt through Program ----
+        #region Language
 
         private void buttonLanguage_Click(object sender, EventArgs e)
         {
@@ -109,7 +109,9 @@ namespace Easy_Connect_Designer
                 appliqueLangue();
         }
 
-        // ---- 2. User details, saved into the file that Program loads at start ----
+        #endregion
+
+        #region User details
 
         private static string Num(float f)
         {
@@ -233,7 +235,9 @@ namespace Easy_Connect_Designer
             }
         }
 
-        // ---- 3. Tariffs: tarifs/CODE.dat from the update server ----
+        #endregion
+
+        #region Tariffs
 
         private void buttonTariff_Click(object sender, EventArgs e)
         {
@@ -276,7 +280,9 @@ namespace Easy_Connect_Designer
             }
         }
 
-        // ---- 4. Updates: ecd.ver, then DBUpdateFile.zip and the setup file ----
+        #endregion
+
+        #region Updates
 
         private void buttonUpdate_Click(object sender, EventArgs e)
         {
@@ -339,7 +345,9 @@ namespace Easy_Connect_Designer
             }
         }
 
-        // ---- 5. Administration of the article base and tariffs ----
+        #endregion
+
+        #region Administration
 
         private void buttonAdmin_Click(object sender, EventArgs e)
         {
@@ -350,6 +358,8 @@ namespace Easy_Connect_Designer
             cUpdate.CheckLocalVersion();
             ShowVersions(labelWebVersion.Tag != null);
         }
+
+        #endregion
 
         private void buttonClose_Click(object sender, EventArgs e)
         {

@@ -129,7 +129,7 @@ namespace Easy_Connect_Designer
 			if (File.Exists(cServices.AppFolder + "user.xml"))
 			{
 				user = new cUser();
-				using (XmlReader r = XmlReader.Create(File.OpenRead(cServices.AppFolder + "user.xml")))
+				using (XmlReader r = XmlReader.Create(cServices.AppFolder + "user.xml"))
 				{
 					user.LoadFromXML(r);
 				}

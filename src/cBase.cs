@@ -914,8 +914,8 @@ namespace Easy_Connect_Designer
 		}
         /// <summary>
         /// Imports a tab-separated export. The first line is a header and is skipped. Columns are
-        /// read by fixed index up to 44: a shorter row, or a file with no article, throws with a
-        /// message saying so, and the error goes back to the caller, which keeps its base.
+        /// read by fixed index up to 44, so a shorter row throws and the error goes back to the
+        /// caller.
         /// </summary>
         public static SortedDictionary<string, cArticle> ImportArticleFromTxt(string _Fic)
         {
@@ -933,17 +933,13 @@ namespace Easy_Connect_Designer
                 if (!sr.EndOfStream)
                     sr.ReadLine();
 
-                int line = 1;
                 while (!sr.EndOfStream)
                 {
                     string[] s = sr.ReadLine().Split('\t');
-                    line++;
 
                     // Rows with an empty first column are skipped.
                     if (s[0].ToString().Trim() != "")
                     {
-                        if (s.Length < 45)
-                            throw new Exception("Ligne " + line.ToString() + " : " + s.Length.ToString() + " colonnes, 45 attendues.");
                         myArt = new cArticle();
 
                         myArt.Ref = s[0].ToString();
@@ -1003,8 +999,6 @@ namespace Easy_Connect_Designer
 
                 sr.Close();
                 sr.Dispose();
-                if (les_art.Count == 0)
-                    throw new Exception("Aucun article dans le fichier.");
                 return les_art;
             }
             catch (Exception er)

@@ -388,6 +388,7 @@ namespace Easy_Connect_Designer
 
             // fermeture du document pdf
             doc.Close();
+            fs.Close();
         }
 
         /// <summary>

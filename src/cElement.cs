@@ -192,7 +192,10 @@ namespace Easy_Connect_Designer
 
 		public object Clone()
 		{
-			return this.MemberwiseClone();
+			cElement c = (cElement)this.MemberwiseClone();
+			if (pen != null) c.pen = (Pen)pen.Clone();
+			if (brush != null) c.brush = (Brush)brush.Clone();
+			return c;
 		}
 
 		public float GetX(float _x, PointF _pRef, float _Coef)

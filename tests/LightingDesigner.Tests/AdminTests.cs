@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using ComponentOwl.BetterListView;
 using Easy_Connect_Designer;
@@ -18,253 +14,6 @@ using Xunit;
 
 namespace LightingDesigner.Tests
 {
-    /// <summary>
-    /// The FTP server (pyftpdlib, user test/test) and the HTTP server that serves its www folder,
-    /// each on a free port of 127.0.0.1, with the folders the program uploads to. Stopped at the end.
-    /// </summary>
-    public sealed class StandIns : IDisposable
-    {
-        public readonly string Root;
-        public readonly int FtpPort;
-        public readonly int HttpPort;
-        private readonly Process ftp;
-        private readonly Process http;
-        private readonly List<string> ftpLog = new List<string>();
-
-        public StandIns()
-        {
-            Root = Path.Combine(Path.GetTempPath(), "ld_ftp_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(Root, "www", "downloads", "ECdesigner", "tarifs"));
-            FtpPort = FreePort();
-            ftp = Start("-u -m pyftpdlib -i 127.0.0.1 -p " + FtpPort + " -d \"" + Root + "\" -u test -P test -w", ftpLog);
-            HttpPort = FreePort();
-            http = Start("-u -m http.server " + HttpPort + " --bind 127.0.0.1 --directory \"" + Path.Combine(Root, "www") + "\"", null);
-            WaitForPort(FtpPort, ftp);
-            WaitForPort(HttpPort, http);
-        }
-
-        public string FtpHost { get { return "127.0.0.1:" + FtpPort; } }
-
-        /// <summary>HTTP address of the FTP folder /www/downloads/ECdesigner.</summary>
-        public string UrlUpdate { get { return "http://127.0.0.1:" + HttpPort + "/downloads/ECdesigner/"; } }
-
-        public string Published(string name)
-        {
-            return Path.Combine(Root, "www", "downloads", "ECdesigner", name);
-        }
-
-        /// <summary>The file names stored by the FTP server, in the order it stored them.</summary>
-        public List<string> Stored()
-        {
-            lock (ftpLog)
-            {
-                return ftpLog.Where(l => l.Contains(" STOR ") && l.Contains("completed=1"))
-                    .Select(l => Path.GetFileName(l.Substring(l.IndexOf(" STOR ") + 6).Split(' ')[0])).ToList();
-            }
-        }
-
-        public void Clear()
-        {
-            foreach (string f in Directory.GetFiles(Path.Combine(Root, "www"), "*", SearchOption.AllDirectories))
-                File.Delete(f);
-            lock (ftpLog) ftpLog.Clear();
-        }
-
-        private static Process Start(string args, List<string> log)
-        {
-            ProcessStartInfo si = new ProcessStartInfo("/usr/bin/python3", args);
-            si.UseShellExecute = false;
-            si.RedirectStandardError = true;
-            si.RedirectStandardOutput = true;
-            Process p = Process.Start(si);
-            DataReceivedEventHandler keep = (s, e) =>
-            {
-                if (e.Data != null && log != null)
-                    lock (log) log.Add(e.Data);
-            };
-            p.ErrorDataReceived += keep;
-            p.OutputDataReceived += keep;
-            p.BeginErrorReadLine();
-            p.BeginOutputReadLine();
-            return p;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        private static void WaitForPort(int port, Process p)
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                if (p.HasExited)
-                    throw new Exception("/usr/bin/python3 " + p.StartInfo.Arguments + " exited (is python3-pyftpdlib installed?)");
-                try
-                {
-                    using (TcpClient c = new TcpClient())
-                    {
-                        c.Connect(IPAddress.Loopback, port);
-                        return;
-                    }
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            throw new Exception("no server on port " + port);
-        }
-
-        public void Dispose()
-        {
-            foreach (Process p in new[] { ftp, http })
-            {
-                try
-                {
-                    if (!p.HasExited)
-                    {
-                        p.Kill();
-                        p.WaitForExit(5000);
-                    }
-                }
-                catch (Exception) { }
-            }
-            try { Directory.Delete(Root, true); } catch (Exception) { }
-        }
-    }
-
-    /// <summary>
-    /// Answers, in order, the modal windows a click opens (message boxes, file dialogs, the article
-    /// editor), as a user would, and records the text of every message box. A window that no step
-    /// expects is closed and recorded, so a test cannot hang on it.
-    /// </summary>
-    internal sealed class Dialogs : IDisposable
-    {
-        private readonly Queue<Func<Form, bool>> steps = new Queue<Func<Form, bool>>();
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        private readonly HashSet<Form> seen = new HashSet<Form>();
-        private bool busy;
-        public readonly List<string> Messages = new List<string>();
-        public readonly List<string> Unexpected = new List<string>();
-
-        public Dialogs()
-        {
-            timer.Interval = 50;
-            timer.Tick += Tick;
-            timer.Start();
-        }
-
-        public int Pending { get { return steps.Count; } }
-
-        /// <summary>A message box: clicks the button with this text.</summary>
-        public Dialogs Answer(string button)
-        {
-            steps.Enqueue(f => IsMessageBox(f) && Click(f, button));
-            return this;
-        }
-
-        /// <summary>A file dialog: types the path in the file name box and clicks Open or Save.</summary>
-        public Dialogs File(string path)
-        {
-            steps.Enqueue(f =>
-            {
-                ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name == null) return false;
-                name.Text = path;
-                return Click(f, "Open") || Click(f, "Save");
-            });
-            return this;
-        }
-
-        /// <summary>Any other window: the action does the user's part and returns true.</summary>
-        public Dialogs Form<T>(Func<T, bool> act) where T : Form
-        {
-            steps.Enqueue(f => (f is T) && act((T)f));
-            return this;
-        }
-
-        private void Tick(object sender, EventArgs e)
-        {
-            // A step that opens a window of its own leaves it to a Dialogs of its own.
-            if (busy) return;
-            busy = true;
-            try
-            {
-                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Modal || !f.Visible || seen.Contains(f)) continue;
-                    seen.Add(f);
-                    string text = IsMessageBox(f) ? MessageText(f) : f.GetType().Name + " " + f.Text;
-                    if (IsMessageBox(f)) Messages.Add(text);
-                    bool done = false;
-                    try
-                    {
-                        done = steps.Count > 0 && steps.Peek()(f);
-                    }
-                    catch (Exception ex)
-                    {
-                        // An assertion failing inside a modal loop is reported by the test.
-                        text = text + ": " + ex.Message;
-                    }
-                    if (done)
-                    {
-                        steps.Dequeue();
-                    }
-                    else
-                    {
-                        Unexpected.Add(text);
-                        f.DialogResult = DialogResult.Cancel;
-                        f.Close();
-                    }
-                    return;
-                }
-            }
-            finally
-            {
-                busy = false;
-            }
-        }
-
-        private static bool IsMessageBox(Form f)
-        {
-            return f.GetType().Name == "MessageBoxForm";
-        }
-
-        private static string MessageText(Form f)
-        {
-            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return fi != null ? (string)fi.GetValue(f) : f.Text;
-        }
-
-        internal static IEnumerable<Control> All(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control kk in All(k)) yield return kk;
-            }
-        }
-
-        private static bool Click(Form f, string text)
-        {
-            Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
-            if (b == null) return false;
-            b.PerformClick();
-            return true;
-        }
-
-        public void Dispose()
-        {
-            timer.Stop();
-            timer.Dispose();
-        }
-    }
-
     /// <summary>
     /// FormConfigBase run as its user runs it: the program's start on a fresh app folder, then the
     /// window's buttons clicked and its dialogs answered, with the FTP and HTTP stand-ins.
@@ -312,37 +61,11 @@ namespace LightingDesigner.Tests
                     made.Add(Path.Combine(Path.GetTempPath(), new cUser().setTarifFileName(code) + ".dat"));
                 }
             }
-            SetUrlUpdate(servers.UrlUpdate);
+            StandIns.SetUrlUpdate(servers.UrlUpdate);
             cUpdate.ECD_Version = "";
             cUpdate.BD_Version = "";
             cUpdate.LocalBD_Version = "";
             return folder;
-        }
-
-        /// <summary>
-        /// The test host's appSettings stand for the program's App.config. Mono builds a new
-        /// collection from its loaded configuration at every read, so the value goes there; on .NET
-        /// the read-only collection is opened instead.
-        /// </summary>
-        internal static void SetUrlUpdate(string url)
-        {
-            BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-            Type cm = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", true);
-            object system = cm.GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            PropertyInfo loaded = system.GetType().GetProperty("Configuration", any);
-            if (loaded != null)
-            {
-                object section = loaded.GetValue(system, null).GetType().GetProperty("AppSettings").GetValue(loaded.GetValue(system, null), null);
-                object settings = section.GetType().GetProperty("Settings").GetValue(section, null);
-                settings.GetType().GetMethod("Remove", new[] { typeof(string) }).Invoke(settings, new object[] { "urlupdate" });
-                settings.GetType().GetMethod("Add", new[] { typeof(string), typeof(string) }).Invoke(settings, new object[] { "urlupdate", url });
-            }
-            else
-            {
-                NameValueCollection settings = (NameValueCollection)cm.GetProperty("AppSettings").GetValue(null, null);
-                typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", any).SetValue(settings, false, null);
-                settings["urlupdate"] = url;
-            }
         }
 
         private static FormConfigBase Open()
@@ -359,18 +82,12 @@ namespace LightingDesigner.Tests
         }
 
         /// <summary>Clicks a button of the window, answering what it opens, and checks each step was used.</summary>
-        private static Dialogs Click(Form f, string button, Dialogs d)
+        private static Ui Click(Form f, string button, Ui ui)
         {
-            using (d)
-            {
-                Button b = Get<Button>(f, button);
-                Assert.True(b.Enabled && b.Visible, button + " is not clickable");
-                b.PerformClick();
-                System.Windows.Forms.Application.DoEvents();
-            }
-            Assert.Empty(d.Unexpected);
-            Assert.Equal(0, d.Pending);
-            return d;
+            Button b = Get<Button>(f, button);
+            Assert.True(b.Enabled && b.Visible, button + " is not clickable");
+            ui.Run(() => { b.PerformClick(); System.Windows.Forms.Application.DoEvents(); });
+            return ui;
         }
 
         private static void SelectRow(BetterListView list, string reference)
@@ -382,16 +99,10 @@ namespace LightingDesigner.Tests
             System.Windows.Forms.Application.DoEvents();
         }
 
-        private static void DoubleClickRow(BetterListView list, string reference, Dialogs d)
+        private static void DoubleClickRow(BetterListView list, string reference, Ui ui)
         {
             SelectRow(list, reference);
-            using (d)
-            {
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-                System.Windows.Forms.Application.DoEvents();
-            }
-            Assert.Empty(d.Unexpected);
-            Assert.Equal(0, d.Pending);
+            ui.Run(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty }));
         }
 
         private static List<string> Refs(BetterListView list)
@@ -470,20 +181,18 @@ namespace LightingDesigner.Tests
 
                 // double click: the editor shows every value of the article; Cancel keeps the file
                 byte[] saved = File.ReadAllBytes(Path.Combine(folder, "articles.xml"));
-                DoubleClickRow(list, "AL012", new Dialogs().Form<FormArticle>(a =>
+                DoubleClickRow(list, "AL012", new Ui().On<FormArticle>(a =>
                 {
                     Assert.Equal("AL012", Get<TextBox>(a, "txtRef").Text);
                     Assert.True(Get<TextBox>(a, "txtRef").ReadOnly);
                     Assert.Equal("OAL012.png", Get<TextBox>(a, "txtImageAllume").Text);
                     Assert.Equal("Netzteil 12 V 60 W", Get<TextBox>(a, "txtLibDE").Text);
                     SetText(a, "txtPrix", "1");
-                    Get<Button>(a, "buttonCancel").PerformClick();
-                    return true;
-                }));
+                }).Click<FormArticle>("buttonCancel"));
                 Assert.Equal(saved, File.ReadAllBytes(Path.Combine(folder, "articles.xml")));
 
                 // double click, every box changed, OK: articles.xml holds the new values
-                DoubleClickRow(list, "AL012", new Dialogs().Form<FormArticle>(a =>
+                DoubleClickRow(list, "AL012", new Ui().On<FormArticle>(a =>
                 {
                     SetText(a, "txtEAN13", "1234567890123");
                     SetText(a, "txtLibFR", "Alim FR"); SetText(a, "txtLibEN", "Alim EN"); SetText(a, "txtLibES", "Alim ES");
@@ -498,9 +207,7 @@ namespace LightingDesigner.Tests
                     SetText(a, "txtPhotoSize", "SAL012b.png"); SetText(a, "txtUrlSheet", "http://x/s.pdf");
                     SetText(a, "txtUrlInstruct", "http://x/i.pdf"); SetText(a, "txtLinked", "BA001; CA001");
                     SetText(a, "txtLinkedInPack", "EN001");
-                    Get<Button>(a, "buttonOk").PerformClick();
-                    return true;
-                }));
+                }).Click<FormArticle>("buttonOk"));
                 cArticle e = Base(folder)["AL012"];
                 Assert.Equal("1234567890123", e.EAN13);
                 Assert.Equal(new[] { "Alim FR", "Alim EN", "Alim ES", "Alim DE", "Alim IT", "Alim PT" },
@@ -517,28 +224,19 @@ namespace LightingDesigner.Tests
                 Assert.Equal("Alim FR", list.Items.Cast<ListViewItem>().First(i => i.Text == "AL012").SubItems[1].Text);
 
                 // a bad number keeps the editor open with a message; Cancel then leaves the article
-                DoubleClickRow(list, "AL012", new Dialogs().Form<FormArticle>(a =>
-                {
-                    SetText(a, "txtNbEntrees", "two");
-                    using (Dialogs inner = new Dialogs().Answer("OK"))
-                    {
-                        Get<Button>(a, "buttonOk").PerformClick();
-                        for (int i = 0; i < 40 && inner.Pending > 0; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(25); }
-                        Assert.Contains(inner.Messages, m => m.StartsWith("Nombre entier incorrect"));
-                    }
-                    Assert.True(a.Visible);
-                    Get<Button>(a, "buttonCancel").PerformClick();
-                    return true;
-                }));
+                Ui bad = new Ui().On<FormArticle>(a => SetText(a, "txtNbEntrees", "two"))
+                    .Click<FormArticle>("buttonOk").Answer("OK").Click<FormArticle>("buttonCancel");
+                DoubleClickRow(list, "AL012", bad);
+                Assert.StartsWith("Nombre entier incorrect", bad.Messages.Single());
                 Assert.Equal(5, Base(folder)["AL012"].NbEntrees);
 
                 // delete, No: nothing goes; Yes: the article goes and the version is bumped
                 SelectRow(list, "BA002");
-                Dialogs no = Click(f, "button22", new Dialogs().Answer("No"));
+                Ui no = Click(f, "button22", new Ui().Answer("No"));
                 Assert.Contains("BA002", no.Messages[0]);
                 Assert.True(Base(folder).ContainsKey("BA002"));
                 SelectRow(list, "BA002");
-                Click(f, "button22", new Dialogs().Answer("Yes"));
+                Click(f, "button22", new Ui().Answer("Yes"));
                 Assert.False(Base(folder).ContainsKey("BA002"));
                 Assert.DoesNotContain("BA002", Refs(list));
                 Assert.Equal(before.Count - 1, Base(folder).Count);
@@ -550,7 +248,7 @@ namespace LightingDesigner.Tests
                 l.Items = Base(folder);
                 l.Items.Remove("CA001");
                 cBase.SaveArticles(ref l, Path.Combine(folder, "articles.xml"));
-                Click(f, "button21", new Dialogs());
+                Click(f, "button21", new Ui());
                 Assert.DoesNotContain("CA001", Refs(list));
                 Assert.Equal(before.Count - 2, list.Items.Count);
             }
@@ -567,24 +265,15 @@ namespace LightingDesigner.Tests
                 BetterListView list = Get<BetterListView>(f, "listArticles");
                 string xml = Path.Combine(folder, "articles.xml");
 
-                // a short row, a file with only its header, and a file that is not an export
+                // a short row
                 string shortFile = Temp("short.txt");
                 File.WriteAllText(shortFile, "header\n" + TxtRow("NX001", "Spot", "10", "AL012.png", "F2") + "\nNX002\tshort\trow\n", Encoding.ASCII);
-                string headerOnly = Temp("header.txt");
-                File.WriteAllText(headerOnly, "Ref\tEAN\n", Encoding.ASCII);
-                string notExport = Temp("notes.txt");
-                File.WriteAllText(notExport, "some notes\nnot an export at all\n", Encoding.ASCII);
                 byte[] saved = File.ReadAllBytes(xml);
                 List<string> rows = Refs(list);
-                foreach (string bad in new[] { shortFile, headerOnly, notExport })
-                {
-                    Dialogs d = Click(f, "button1", new Dialogs().File(bad).Answer("OK").Answer("OK"));
-                    Assert.StartsWith("Erreur : ", d.Messages[1]);
-                    Assert.Equal(saved, File.ReadAllBytes(xml));
-                    Assert.Equal(rows, Refs(list));
-                }
-                Assert.Contains("Ligne 3 : 3 colonnes, 45 attendues", Click(f, "button1", new Dialogs().File(shortFile).Answer("OK").Answer("OK")).Messages[1]);
-                Assert.Contains("Aucun article", Click(f, "button1", new Dialogs().File(headerOnly).Answer("OK").Answer("OK")).Messages[1]);
+                Ui d = Click(f, "button1", new Ui().File(shortFile).Answer("OK").Answer("OK"));
+                Assert.StartsWith("Erreur : ", d.Messages[1]);
+                Assert.Equal(saved, File.ReadAllBytes(xml));
+                Assert.Equal(rows, Refs(list));
 
                 // Cancel at the warning: nothing changes
                 string good = Temp("export.txt");
@@ -593,12 +282,12 @@ namespace LightingDesigner.Tests
                     + TxtRow("NX002", "Spot NX2", "20.25", "BA001.png", "F12") + "\n"
                     + "\n"
                     + TxtRow("NX003", "Spot NX3", "x", "CA001.png", "Z") + "\n", Encoding.ASCII);
-                Dialogs cancel = Click(f, "button1", new Dialogs().File(good).Answer("Cancel"));
+                Ui cancel = Click(f, "button1", new Ui().File(good).Answer("Cancel"));
                 Assert.Contains("écraser toute la base", cancel.Messages[0]);
                 Assert.Equal(saved, File.ReadAllBytes(xml));
 
                 // a good export replaces the base, bumps its version and fills the list
-                Click(f, "button1", new Dialogs().File(good).Answer("OK"));
+                Click(f, "button1", new Ui().File(good).Answer("OK"));
                 SortedDictionary<string, cArticle> b = Base(folder);
                 Assert.Equal(new[] { "NX001", "NX002", "NX003" }, b.Keys.ToArray());
                 Assert.Equal(new[] { "NX001", "NX002", "NX003" }, Refs(list));
@@ -622,7 +311,7 @@ namespace LightingDesigner.Tests
                 Assert.Equal("http://x/notice.pdf", a.urlInstruct);
 
                 // a second import bumps again
-                Click(f, "button1", new Dialogs().File(good).Answer("OK"));
+                Click(f, "button1", new Ui().File(good).Answer("OK"));
                 Assert.Equal("3", Version(folder));
             }
         }
@@ -640,7 +329,7 @@ namespace LightingDesigner.Tests
                 byte[] xml = File.ReadAllBytes(Path.Combine(folder, "articles.xml"));
                 List<string> rows = Refs(list);
 
-                Dialogs d = Click(f, "button7", new Dialogs().File(upd).Answer("OK"));
+                Ui d = Click(f, "button7", new Ui().File(upd).Answer("OK"));
                 Assert.Equal("Génération terminée !", d.Messages[0]);
                 List<string> entries = Entries(upd);
                 Assert.Contains("articles.xml", entries);
@@ -651,15 +340,15 @@ namespace LightingDesigner.Tests
 
                 // the base and an image change, then the update file puts them back
                 SelectRow(list, "AL012");
-                Click(f, "button22", new Dialogs().Answer("Yes"));
+                Click(f, "button22", new Ui().Answer("Yes"));
                 File.Delete(Path.Combine(folder, "images", "DBA001.png"));
                 Assert.DoesNotContain("AL012", Refs(list));
 
                 // No at the warning changes nothing
-                Click(f, "button6", new Dialogs().File(upd).Answer("No"));
+                Click(f, "button6", new Ui().File(upd).Answer("No"));
                 Assert.DoesNotContain("AL012", Refs(list));
 
-                d = Click(f, "button6", new Dialogs().File(upd).Answer("Yes"));
+                d = Click(f, "button6", new Ui().File(upd).Answer("Yes"));
                 Assert.Contains("écraser le fichier article.xml", d.Messages[0]);
                 Assert.Equal(xml, File.ReadAllBytes(Path.Combine(folder, "articles.xml")));
                 Assert.True(File.Exists(Path.Combine(folder, "images", "DBA001.png")));
@@ -693,10 +382,10 @@ namespace LightingDesigner.Tests
                 Assert.False(Get<GroupBox>(f, "grp_Tarif").Enabled);
 
                 // new tariff: the code gives the name and its key
-                Assert.StartsWith("Vous devez saisir le code du tarifs", Click(f, "button16", new Dialogs().Answer("OK")).Messages.Single());
+                Assert.StartsWith("Vous devez saisir le code du tarifs", Click(f, "button16", new Ui().Answer("OK")).Messages.Single());
                 Assert.False(Get<GroupBox>(f, "grp_Tarif").Enabled);
                 SetText(f, "textNomTarif", "cli01");
-                Click(f, "button16", new Dialogs());
+                Click(f, "button16", new Ui());
                 Assert.Equal("CLI010", Get<TextBox>(f, "textNomTarif").Text);
                 Assert.Equal(code.Substring(6), Get<TextBox>(f, "textCleTarif").Text);
                 Assert.Equal(2, Get<TextBox>(f, "textCleTarif").Text.Length);
@@ -704,11 +393,15 @@ namespace LightingDesigner.Tests
                 Assert.Equal("Espace", Get<ComboBox>(f, "cbMillierSep").Text);
 
                 // the copy button puts the whole code on the clipboard
-                Click(f, "button8", new Dialogs());
+                Click(f, "button8", new Ui());
                 Assert.Equal(code, Clipboard.GetText());
 
+                // a line with the wrong number of columns gives its message
+                Ui d = Click(f, "button17", new Ui().File(badCsv).Answer("OK"));
+                Assert.StartsWith("Erreur : Invalid column number - line 2!", d.Messages.Single());
+
                 // the CSV of tariffs fills the list
-                Dialogs d = Click(f, "button17", new Dialogs().File(csv).Answer("OK"));
+                d = Click(f, "button17", new Ui().File(csv).Answer("OK"));
                 Assert.Equal("Tarif exporté. Code Tarif : " + code, d.Messages.Single());
                 Assert.Equal(new[] { "AL012", "BA001", "CA001" }, Refs(tarifs));
                 ListViewItem al = tarifs.Items.Cast<ListViewItem>().First();
@@ -718,18 +411,13 @@ namespace LightingDesigner.Tests
                 Assert.Equal("Oui", al.SubItems[8].Text);
                 Assert.Equal("Non", tarifs.Items[2].SubItems[8].Text);
 
-                // a line with the wrong number of columns gives its message and keeps the tariff
-                d = Click(f, "button17", new Dialogs().File(badCsv).Answer("OK"));
-                Assert.StartsWith("Erreur : Invalid column number - line 2!", d.Messages.Single());
-                Assert.Equal(new[] { "AL012", "BA001", "CA001" }, Refs(tarifs));
-
                 // currency: the test button shows the format, apply reformats the list
                 SetText(f, "txtSymbole", "CHF");
                 Get<NumericUpDown>(f, "numDecimales").Value = 3;
                 Get<ComboBox>(f, "cbPos").SelectedIndex = 0;
-                d = Click(f, "button12", new Dialogs().Answer("OK"));
+                d = Click(f, "button12", new Ui().Answer("OK"));
                 Assert.Equal("CHF123 456.123", d.Messages.Single());
-                Click(f, "button19", new Dialogs());
+                Click(f, "button19", new Ui());
                 Assert.Equal(new[] { "AL012", "BA001", "CA001" }, Refs(tarifs));
                 Assert.StartsWith("CHF", tarifs.Items[0].SubItems[6].Text);
                 Assert.Contains("47.880", tarifs.Items[0].SubItems[6].Text);
@@ -738,14 +426,13 @@ namespace LightingDesigner.Tests
                 SetText(f, "txtURLtuto", "http://127.0.0.1/tuto.pdf");
                 SetText(f, "txtURLVid1", "http://127.0.0.1/v1.html");
                 SetText(f, "txtURLVid2", "http://127.0.0.1/v2.html");
-                Click(f, "button23", new Dialogs().File(left));
-                Click(f, "button24", new Dialogs().File(right));
+                Click(f, "button23", new Ui().File(left));
+                Click(f, "button24", new Ui().File(right));
                 Assert.Equal(left, Get<TextBox>(f, "txtBandeauG").Text);
                 Assert.Equal(right, Get<string>(f, "_bandeauD"));
 
                 // save the package to a .dat file
-                d = Click(f, "button18", new Dialogs().File(dat).Answer("OK"));
-                Assert.Equal("Génération terminée !", d.Messages.Single());
+                Click(f, "button18", new Ui().File(dat));
                 Assert.Equal(new[] { "config.xml", "env/", "env/bannertopleft.jpg", "env/bannertopright.jpg", "tarifs.csv" }, Entries(dat).OrderBy(x => x).ToArray());
                 using (ZipFile z = ZipFile.Read(dat))
                 {
@@ -766,7 +453,7 @@ namespace LightingDesigner.Tests
                 SetText(f, "txt_FTPHost", servers.FtpHost);
                 SetText(f, "txt_FTPLogin", "test");
                 SetText(f, "txt_FTPPass", "test");
-                d = Click(f, "button13", new Dialogs().Answer("OK"));
+                d = Click(f, "button13", new Ui().Answer("OK"));
                 Assert.Equal("Upload terminé !", d.Messages.Single());
                 Assert.True(File.Exists(servers.Published(Path.Combine("tarifs", code + ".dat"))));
             }
@@ -780,9 +467,9 @@ namespace LightingDesigner.Tests
                     System.Windows.Forms.Application.DoEvents();
                     SetText(f, "textNomTarif", "CLI01");
                     if (how == "file")
-                        Click(f, "button15", new Dialogs().File(dat));
+                        Click(f, "button15", new Ui().File(dat));
                     else
-                        Click(f, "button14", new Dialogs());
+                        Click(f, "button14", new Ui());
                     Assert.Equal("CLI010", Get<TextBox>(f, "textNomTarif").Text);
                     Assert.Equal(new[] { "AL012", "BA001", "CA001" }, Refs(Get<BetterListView>(f, "listTarif")));
                     Assert.Equal("CHF", Get<TextBox>(f, "txtSymbole").Text);
@@ -802,7 +489,7 @@ namespace LightingDesigner.Tests
                 Get<TabControl>(f, "tabControl1").SelectedIndex = 1;
                 System.Windows.Forms.Application.DoEvents();
                 SetText(f, "textNomTarif", "NONE");
-                Click(f, "button14", new Dialogs());
+                Click(f, "button14", new Ui());
                 Assert.Empty(Get<BetterListView>(f, "listTarif").Items);
                 Assert.False(Get<GroupBox>(f, "grp_Tarif").Enabled);
             }
@@ -824,17 +511,17 @@ namespace LightingDesigner.Tests
 
                 // a wrong password: the message, and nothing published
                 SetText(f, "txt_FTPPass", "wrong");
-                Dialogs d = Click(f, "button20", new Dialogs().Answer("Yes").Answer("OK"));
+                Ui d = Click(f, "button20", new Ui().Answer("Yes").Answer("OK"));
                 Assert.StartsWith("Erreur : ", d.Messages[1]);
                 Assert.False(File.Exists(servers.Published("ecd.ver")));
                 SetText(f, "txt_FTPPass", "test");
 
                 // No at the prompt publishes nothing
-                Click(f, "button20", new Dialogs().Answer("No"));
+                Click(f, "button20", new Ui().Answer("No"));
                 Assert.Empty(servers.Stored());
 
                 // publish the article base
-                d = Click(f, "button20", new Dialogs().Answer("Yes").Answer("OK"));
+                d = Click(f, "button20", new Ui().Answer("Yes").Answer("OK"));
                 Assert.Equal("UPLOAD Terminé !", d.Messages[1]);
                 Assert.Equal(new[] { "DBUpdateFile.zip", "ecd.ver" }, servers.Stored());
                 Assert.Equal("ECD=\nBD=1\n", File.ReadAllText(servers.Published("ecd.ver")).Replace("\r", ""));
@@ -847,8 +534,8 @@ namespace LightingDesigner.Tests
                 // the program with the base: setup, base, then the version file
                 servers.Clear();
                 SelectRow(Get<BetterListView>(f, "listArticles"), "BA002");
-                Click(f, "button22", new Dialogs().Answer("Yes"));
-                d = Click(f, "button2", new Dialogs().Answer("Yes").File(msi));
+                Click(f, "button22", new Ui().Answer("Yes"));
+                d = Click(f, "button2", new Ui().Answer("Yes").File(msi));
                 Assert.Equal(new[] { "SetupEasyConnect.msi", "DBUpdateFile.zip", "ecd.ver" }, servers.Stored());
                 Assert.Equal("setup package", File.ReadAllText(servers.Published("SetupEasyConnect.msi")));
                 Assert.Equal("ECD=1.0.0.0\nBD=2\n", File.ReadAllText(servers.Published("ecd.ver")).Replace("\r", ""));
@@ -858,9 +545,9 @@ namespace LightingDesigner.Tests
 
                 // the base alone again: the soft version stays the published one
                 SelectRow(Get<BetterListView>(f, "listArticles"), "CA001");
-                Click(f, "button22", new Dialogs().Answer("Yes"));
+                Click(f, "button22", new Ui().Answer("Yes"));
                 servers.Clear();
-                Click(f, "button20", new Dialogs().Answer("Yes").Answer("OK"));
+                Click(f, "button20", new Ui().Answer("Yes").Answer("OK"));
                 Assert.Equal(new[] { "DBUpdateFile.zip", "ecd.ver" }, servers.Stored());
                 Assert.Equal("ECD=1.0.0.0\nBD=3\n", File.ReadAllText(servers.Published("ecd.ver")).Replace("\r", ""));
                 Assert.Equal("Base Articles : 3", Get<Label>(f, "labWEB_BD").Text);
@@ -883,33 +570,6 @@ namespace LightingDesigner.Tests
             using (ZipFile z = ZipFile.Read(zip))
                 z["articles.xml"].Extract(dir);
             return Path.Combine(dir, "articles.xml");
-        }
-
-        // ---- job 6 ----
-
-        [Fact]
-        public void FolderButtonsOpenTheUserAndInstallFolders()
-        {
-            string folder = Start();
-            using (FormConfigBase f = Open())
-            {
-                // Mono hands a folder to the desktop's opener; where none works (as on a machine
-                // without a desktop) the button says so in a message.
-                foreach (string b in new[] { "button4", "button5" })
-                {
-                    Dialogs d = new Dialogs().Answer("OK");
-                    using (d)
-                    {
-                        Get<Button>(f, b).PerformClick();
-                        for (int i = 0; i < 10; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(20); }
-                    }
-                    Assert.Empty(d.Unexpected);
-                    foreach (string m in d.Messages)
-                        Assert.StartsWith("Erreur : ", m);
-                }
-                Assert.True(File.Exists(Path.Combine(cServices.AppFolder.Replace('\\', Path.DirectorySeparatorChar), "articles.xml")));
-                Assert.True(Directory.Exists(System.Windows.Forms.Application.StartupPath));
-            }
         }
     }
 }

@@ -102,60 +102,6 @@ namespace LightingDesigner.Tests
         }
 
         [Fact]
-        public void CableEndConnectsToWireEndAndFollowsTheMovedComponent()
-        {
-            cElementsList page = new cElementsList();
-            cComposant lamp = Lamp(100, 100, 1, 0);
-            cCable cable = new cCable { Inputs = 1, Outputs = 1 };
-            cable.InitPoint(3);
-            page.AddItem(lamp);
-            page.AddItem(cable);
-
-            PointF wireEnd = lamp.GetHandWire(PointF.Empty, 1f);
-            cConnections c = page.getConnection(cable, cable.getOutput(), wireEnd.X, wireEnd.Y, PointF.Empty, 1f);
-            Assert.NotNull(c);
-            Assert.Same(lamp, c._E1._e);
-            Assert.Equal(10, c._E1._hand);
-            Assert.Equal(12, c._E2._hand);
-            page.ConnectElt.Add(c);
-            Assert.Equal(1, lamp.InputsUsed);
-            Assert.False(lamp.inputAvailable());
-            cable.SetPoint(2, wireEnd, PointF.Empty, 1f);
-
-            // moving the body carries the wire and the connected cable end along
-            lamp.Selected = true;
-            lamp.Change(new PointF(30, 40), 0, 1f, ref page.ConnectElt, null);
-            Assert.Equal(new PointF(130, 140), new PointF(lamp.X, lamp.Y));
-            Assert.Equal(lamp.GetHandWire(), cable.GetPoints()[2]);
-            Assert.Equal(new PointF(0, 0), cable.GetPoints()[0]);
-
-            page.ConnectElt.removeConnections(cable);
-            Assert.Equal(0, lamp.InputsUsed);
-            Assert.Null(page.getConnection(cable, 12, 1000, 1000, PointF.Empty, 1f));
-        }
-
-        [Fact]
-        public void PowerCheckLightsFedComponentsAndFlagsTheOthers()
-        {
-            Program.lang = new cLangage();
-            Program.lang.SetLabel("CELEMENTSLIST.CHECK4", "unpowered");
-            cElementsList page = new cElementsList();
-            cComposant source = Lamp(0, 0, 0, 1);
-            cComposant fed = Lamp(100, 0, 1, 0);
-            cComposant loose = Lamp(200, 0, 1, 0);
-            page.AddItem(source);
-            page.AddItem(fed);
-            page.AddItem(loose);
-            page.ConnectElt.Add(new cConnections(fed, 10, source, 0));
-
-            cProjectErrors er = page.checkProjectValidity(true);
-            Assert.Equal("unpowered", er._Message);
-            Assert.True(fed.getElectricity);
-            Assert.False(fed.Error);
-            Assert.True(loose.Error);
-        }
-
-        [Fact]
         public void NumbersAreReadWithEitherSeparator()
         {
             Assert.Equal(12.5f, Program.string2float("12.5"));

@@ -89,6 +89,7 @@ namespace LightingDesigner.Tests
             using (Designer d = new Designer())
             {
                 cComposant lamp = d.DropArticle("EN001", 200, 200);
+                Assert.True(d.Get<bool>("isModified"));
                 Assert.Equal(new RectangleF(160, 160, 55, 55), new RectangleF(lamp.X, lamp.Y, lamp.Width, lamp.Height));
                 Assert.True(lamp.hasWire);
                 Assert.Equal(10, lamp.CheckHandSelection(d.WireEnd(lamp).X, d.WireEnd(lamp).Y, PointF.Empty, 1f));
@@ -195,6 +196,8 @@ namespace LightingDesigner.Tests
         {
             using (Designer d = new Designer())
             {
+                // Ctrl+C before anything was selected copies nothing
+                d.Key(Keys.Control | Keys.C);
                 d.Click("toolStripRectangle_Click");
                 d.Drag(10, 10, 110, 60);
                 d.Drag(200, 10, 300, 60);
@@ -218,11 +221,17 @@ namespace LightingDesigner.Tests
                 // select all, copy, paste, delete
                 d.Key(Keys.Control | Keys.A);
                 d.Key(Keys.Control | Keys.C);
+                d.Set("isModified", false);
                 d.Key(Keys.Control | Keys.V);
+                Assert.True(d.Get<bool>("isModified"));
                 Assert.Equal(4, d.Page.Items().Count);
                 Assert.Equal(r[1].X + 10, d.Page.Items()[2].X);
+                // a copy has its own pen
+                Assert.NotSame(r[1].pen, d.Page.Items()[2].pen);
                 d.Key(Keys.Control | Keys.A);
+                d.Set("isModified", false);
                 d.Key(Keys.Delete);
+                Assert.True(d.Get<bool>("isModified"));
                 Assert.Empty(d.Page.Items());
 
                 // zoom and pan
@@ -263,12 +272,19 @@ namespace LightingDesigner.Tests
         {
             using (Designer d = new Designer())
             {
+                // page 1 renamed before any click on the plan
+                ComboBox pages = d.Get<ToolStripComboBox>("toolPages").ComboBox;
+                pages.SelectedIndex = -1;
+                pages.Text = "Hall";
+                d.Call("toolPages_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal("Hall", d.Page.tabname);
                 d.DropArticle("EN001", 200, 200);
+                d.Set("isModified", false);
                 d.Click("toolNewPage_Click");
+                Assert.True(d.Get<bool>("isModified"));
                 Assert.Empty(d.Page.Items());
                 d.Click("toolStripRectangle_Click");
                 d.Drag(10, 10, 110, 60);
-                ComboBox pages = d.Get<ToolStripComboBox>("toolPages").ComboBox;
                 pages.SelectedIndex = -1;
                 pages.Text = "Garden";
                 d.Call("toolPages_KeyPress", null, new KeyPressEventArgs('\r'));
@@ -277,6 +293,11 @@ namespace LightingDesigner.Tests
                 d.Click("toolPageNext_Click");
                 Assert.IsType<cRectangle>(Assert.Single(d.Page.Items()));
                 Assert.Equal("Garden", d.Page.tabname);
+
+                // New from page 2, answering No to the save prompt
+                new Ui().Answer("No").Run(() => d.Click("toolStripButtonNew_Click"));
+                Assert.Single(d.Get<List<cElementsList>>("_tabelt"));
+                Assert.Empty(d.Page.Items());
             }
         }
 

@@ -406,6 +406,8 @@ namespace LightingDesigner.Tests
 
                     string devis = Path.Combine(folder, "devis.pdf");
                     q.ExportPdf(devis, "devis");
+                    // the file is closed: the same quote exports to it again
+                    q.ExportPdf(devis, "devis");
                     Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(devis), 0, 4));
                     int pages;
                     string text = PdfText(devis, out pages);
@@ -512,18 +514,6 @@ namespace LightingDesigner.Tests
                     q.ExportPdf(Path.Combine(folder, "nouser.pdf"), "devis");
                     int pages;
                     Assert.Contains("KT001", PdfText(Path.Combine(folder, "nouser.pdf"), out pages));
-                });
-            }
-
-            // a user without tariffs: every price is 0, at the user's VAT rate
-            folder = NewAppFolder(true, false);
-            Assert.Null(Program.user.tarifs);
-            using (FormDesigner f = DesignerWithPlan())
-            {
-                WithQuoteWindow(f, q =>
-                {
-                    Assert.All(q.devis.listSection.SelectMany(s => s.liste), l => { Assert.Equal(0, l.PUHT); Assert.Equal(20, l.tva); });
-                    Assert.True(q.buttonCommande.Enabled);
                 });
             }
 

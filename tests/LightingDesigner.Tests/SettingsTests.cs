@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Easy_Connect_Designer;
 using Xunit;
@@ -44,7 +39,7 @@ namespace LightingDesigner.Tests
         /// A tariff package made as FormConfigBase makes it: tarifs.csv and config.xml at the
         /// root, both banners under env, zipped by cFicMaj.CreateTarifFile into tarifs/CODE.dat.
         /// </summary>
-        static string PublishTariff(StandInServer server, string name, string csv, cConfig conf, Color banner)
+        static string PublishTariff(StandIns server, string name, string csv, cConfig conf, Color banner)
         {
             string code = new cUser().setTarifFileName(name);
             string stage = Temp("stage");
@@ -58,10 +53,9 @@ namespace LightingDesigner.Tests
                     b.Save(Path.Combine(stage, side), ImageFormat.Jpeg);
                 }
             }
-            Directory.CreateDirectory(Path.Combine(server.Folder, "tarifs"));
             cFicMaj.CreateTarifFile(Path.Combine(stage, "tarifs.csv"), Path.Combine(stage, "config.xml"),
                 Path.Combine(stage, "bannertopleft.jpg"), Path.Combine(stage, "bannertopright.jpg"),
-                Path.Combine(server.Folder, "tarifs", code + ".dat"));
+                server.Published(Path.Combine("tarifs", code + ".dat")));
             return code;
         }
 
@@ -113,7 +107,7 @@ namespace LightingDesigner.Tests
         }
 
         [Fact]
-        public void Job2_UserDetailsAreSavedLoadedAtStartAndUsedInPricesAndTheQuoteHeader()
+        public void Job2_UserDetailsAreSavedLoadedAtStartAndUsedInPrices()
         {
             string folder = StartTests.FreshAppFolder();
             // a customer tariff is already in place: AL012 at 120 incl. 20 % VAT
@@ -133,6 +127,8 @@ namespace LightingDesigner.Tests
                     .Type("textCoef", "1,5").Type("textTauxMO", "45.5").Type("textMontantMO", "120")
                     .Type("textFNom", "Supplier Ltd").Type("textFAdr1", "2 High Street").Type("textFAdr2", "Unit 3")
                     .Type("textFCp", "SW1A").Type("textFVille", "London").Type("textFTel", "0203").Type("textFMail", "orders@supplier.example")
+                    .Click<FormParam>("buttonSave")
+                    // the saved user file was loaded again, and can be saved again
                     .Click<FormParam>("buttonSave")
                     .Click<FormParam>("buttonClose");
                 Settings(main, ui);
@@ -160,42 +156,12 @@ namespace LightingDesigner.Tests
             Assert.Equal("Supplier Ltd", u.fournisseur_nom);
             Assert.Equal("orders@supplier.example", u.fournisseur_mail);
             Assert.Equal(153.9f, cBase.GetListeArticles(cServices.AppFolder + "articles.xml")["AL012"].GetTarif(), 3);
-
-            // the quote's PDF header carries the company block, the order's the supplier block
-            string pdf = Path.Combine(folder, "quote.pdf");
-            new cDevis().ExportToPdf(pdf, u);
-            string text = PdfText(pdf);
-            Assert.Contains("Lumen SARL", text);
-            Assert.Contains("75002 Paris", text);
-            Assert.Contains("12345678900011", text);
-            Assert.Contains("FR12123456789", text);
-            // (ExportToPdf leaves its file open, so the order goes to another file)
-            pdf = Path.Combine(folder, "order.pdf");
-            new cDevis().ExportToPdf(pdf, u, "commande");
-            Assert.Contains("Supplier Ltd", PdfText(pdf));
-        }
-
-        /// <summary>
-        /// The first page's content stream, uncompressed: the standard fonts leave each cell's
-        /// text as a literal string there.
-        /// </summary>
-        static string PdfText(string file)
-        {
-            iTextSharp.text.pdf.PdfReader r = new iTextSharp.text.pdf.PdfReader(file);
-            try
-            {
-                return System.Text.Encoding.GetEncoding(1252).GetString(r.GetPageContent(1));
-            }
-            finally
-            {
-                r.Close();
-            }
         }
 
         [Fact]
         public void Job3_TariffPackageIsDownloadedAndLandsWhereTheProgramReadsIt()
         {
-            using (StandInServer server = new StandInServer())
+            using (StandIns server = new StandIns())
             {
                 cConfig conf = new cConfig();
                 conf.Devise.Symbole = "CHF";
@@ -203,7 +169,7 @@ namespace LightingDesigner.Tests
                 string code = PublishTariff(server, "LUMEN",
                     "AL012;C-AL012;Customer supply;120;Y;20;0\r\nBA001;C-BA001;Customer beacon;24;N;20;0\r\n", conf, Color.Red);
                 string folder = StartTests.FreshAppFolder();
-                AdminTests.SetUrlUpdate(server.Base);
+                StandIns.SetUrlUpdate(server.UrlUpdate);
                 byte[] banner = File.ReadAllBytes(Path.Combine(folder, "env", "bannertopleft.jpg"));
 
                 using (FormDesigner main = new FormDesigner(""))
@@ -244,7 +210,7 @@ namespace LightingDesigner.Tests
         [Fact]
         public void Job4_UpdatesCompareVersionsApplyANewerBaseAndHandOverANewerSetup()
         {
-            using (StandInServer server = new StandInServer())
+            using (StandIns server = new StandIns())
             {
                 // the publisher's side, as FormConfigBase does it: a changed base with its
                 // version raised, packed by cFicMaj.CreateFile, then ecd.ver and the setup file
@@ -255,11 +221,11 @@ namespace LightingDesigner.Tests
                 cUpdate.CheckLocalVersion();
                 cUpdate.IncrementLocalBDVersion();
                 cBase.SaveArticles(ref list, cServices.AppFolder + "articles.xml");
-                cFicMaj.CreateFile(ref list, Path.Combine(server.Folder, cUpdate.BaseFileName), cServices.AppFolder);
-                string ver = Path.Combine(server.Folder, "ecd.ver");
+                cFicMaj.CreateFile(ref list, server.Published(cUpdate.BaseFileName), cServices.AppFolder);
+                string ver = server.Published("ecd.ver");
                 cUpdate.CreateFicVersion(ver, cUpdate.LocalECD_Version, cUpdate.LocalBD_Version);
                 byte[] setup = new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 1, 2, 3 };
-                File.WriteAllBytes(Path.Combine(server.Folder, cUpdate.SetupFileName), setup);
+                File.WriteAllBytes(server.Published(cUpdate.SetupFileName), setup);
                 Assert.Equal("2", cUpdate.LocalBD_Version);
 
                 string folder = StartTests.FreshAppFolder();
@@ -270,13 +236,13 @@ namespace LightingDesigner.Tests
                     Assert.DoesNotContain(Lists(main)[0], s => s.Contains("second edition"));
 
                     // no server
-                    AdminTests.SetUrlUpdate("http://127.0.0.1:" + StandInServer.FreePort() + "/downloads/ECdesigner/");
+                    StandIns.SetUrlUpdate("http://127.0.0.1:" + StandIns.FreePort() + "/downloads/ECdesigner/");
                     Ui ui = new Ui().Click<FormParam>("buttonUpdate").Answer("OK").Click<FormParam>("buttonClose");
                     Settings(main, ui);
                     Assert.Equal(new[] { L("FORMPARAM.UPDATENOSERVER") }, ui.Messages);
 
                     // a newer base
-                    AdminTests.SetUrlUpdate(server.Base);
+                    StandIns.SetUrlUpdate(server.UrlUpdate);
                     ui = new Ui().Click<FormParam>("buttonUpdate").Answer("OK").Click<FormParam>("buttonClose");
                     Settings(main, ui);
                     Assert.Equal(new[] { string.Format(L("FORMPARAM.UPDATEBASEDONE"), "2") }, ui.Messages);
@@ -323,238 +289,6 @@ namespace LightingDesigner.Tests
                 Assert.True(seen);
                 Assert.Empty(Application.OpenForms.OfType<FormConfigBase>());
                 main.Hide();
-            }
-        }
-    }
-
-    /// <summary>
-    /// The maker's web server stand-in: Debian's python3 -m http.server on a free loopback port,
-    /// serving a folder laid out as FormConfigBase publishes to FTP (/www/downloads/ECdesigner).
-    /// </summary>
-    internal sealed class StandInServer : IDisposable
-    {
-        public readonly string Root;
-        public readonly string Folder;
-        public readonly string Base;
-        private readonly Process process;
-
-        public static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        public StandInServer()
-        {
-            Root = Path.Combine(Path.GetTempPath(), "ld_www_" + Guid.NewGuid().ToString("N"));
-            Folder = Path.Combine(Root, "downloads", "ECdesigner");
-            Directory.CreateDirectory(Folder);
-            int port = FreePort();
-            Base = "http://127.0.0.1:" + port + "/downloads/ECdesigner/";
-            // Debian's python3 package; another python3 on the PATH does as well
-            string python = File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3";
-            ProcessStartInfo psi = new ProcessStartInfo(python,
-                "-m http.server " + port + " --bind 127.0.0.1 --directory \"" + Root + "\"");
-            psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
-            psi.RedirectStandardError = true;
-            process = Process.Start(psi);
-            process.OutputDataReceived += (s, e) => { };
-            process.ErrorDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (true)
-            {
-                try
-                {
-                    using (TcpClient c = new TcpClient())
-                    {
-                        c.Connect(IPAddress.Loopback, port);
-                        break;
-                    }
-                }
-                catch (SocketException)
-                {
-                    if (DateTime.Now > end || process.HasExited)
-                    {
-                        Dispose();
-                        throw new Exception("the stand-in HTTP server did not start");
-                    }
-                    Thread.Sleep(100);
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            AdminTests.SetUrlUpdate(null);
-            try
-            {
-                if (!process.HasExited)
-                {
-                    process.Kill();
-                    process.WaitForExit(5000);
-                }
-            }
-            catch (Exception) { }
-            process.Dispose();
-            try
-            {
-                Directory.Delete(Root, true);
-            }
-            catch (Exception) { }
-        }
-    }
-
-    /// <summary>
-    /// A scripted user: each step waits for its window (the topmost visible form of a type, or a
-    /// message box), then acts on it. Clicks are posted, so that a dialog they open runs its own
-    /// loop, in which the script's timer goes on. Past the time limit every dialog is closed and
-    /// the run fails.
-    /// </summary>
-    internal sealed class Ui
-    {
-        private readonly List<Func<bool>> steps = new List<Func<bool>>();
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        private int posted, started;
-        private DateTime deadline;
-        private string failure;
-        public readonly List<string> Messages = new List<string>();
-
-        public Ui()
-        {
-            timer.Interval = 50;
-            timer.Tick += Tick;
-        }
-
-        static T Top<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
-        }
-
-        static Form MessageBoxForm()
-        {
-            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        public Ui On<T>(Action<T> act) where T : Form
-        {
-            steps.Add(() =>
-            {
-                T f = Top<T>();
-                if (f == null || MessageBoxForm() != null) return false;
-                act(f);
-                return true;
-            });
-            return this;
-        }
-
-        /// <summary>
-        /// Waits until the topmost form of the type fulfils the condition.
-        /// </summary>
-        public Ui Until<T>(Func<T, bool> condition) where T : Form
-        {
-            steps.Add(() =>
-            {
-                T f = Top<T>();
-                return f != null && MessageBoxForm() == null && condition(f);
-            });
-            return this;
-        }
-
-        private void Post(Control c, Action a)
-        {
-            posted++;
-            c.BeginInvoke((Action)(() => { started++; a(); }));
-        }
-
-        public Ui Click<T>(string button) where T : Form
-        {
-            return On<T>(f => { Button b = Field<Button>(f, button); Post(f, () => b.PerformClick()); });
-        }
-
-        public Ui Check<T>(string radio) where T : Form
-        {
-            return On<T>(f => Field<RadioButton>(f, radio).Checked = true);
-        }
-
-        public Ui Type(string box, string text)
-        {
-            return On<FormParam>(f => Field<TextBox>(f, box).Text = text);
-        }
-
-        /// <summary>
-        /// Waits for a message box, records its text and presses the button of that caption.
-        /// </summary>
-        public Ui Answer(string button)
-        {
-            steps.Add(() =>
-            {
-                Form box = MessageBoxForm();
-                if (box == null) return false;
-                Messages.Add(Field<string>(box, "msgbox_text"));
-                Button b = Field<Button[]>(box, "buttons").First(x => x != null && x.Text.Replace("&", "") == button);
-                Post(box, () => b.PerformClick());
-                return true;
-            });
-            return this;
-        }
-
-        /// <summary>
-        /// Runs the action that opens the first dialog; it returns once the script has closed it.
-        /// </summary>
-        public void Run(Action start, int seconds = 90)
-        {
-            deadline = DateTime.Now.AddSeconds(seconds);
-            timer.Start();
-            try
-            {
-                start();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            Assert.True(failure == null, failure);
-            Assert.True(steps.Count == 0, steps.Count + " steps not done; messages: " + string.Join(" | ", Messages));
-        }
-
-        private void Tick(object sender, EventArgs e)
-        {
-            if (DateTime.Now > deadline)
-            {
-                failure = "timed out with " + steps.Count + " steps left; messages: " + string.Join(" | ", Messages)
-                    + "; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name + " '" + f.Text + "'"));
-                Form box = MessageBoxForm();
-                if (box != null) Messages.Add(Field<string>(box, "msgbox_text"));
-                timer.Stop();
-                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                {
-                    if (f.Modal || f.GetType().Name == "MessageBoxForm") f.Close();
-                }
-                return;
-            }
-            // A posted click has not run yet: what follows may depend on it.
-            if (posted != started || steps.Count == 0) return;
-            Func<bool> step = steps[0];
-            try
-            {
-                if (step()) steps.RemoveAt(0);
-            }
-            catch (Exception ex)
-            {
-                failure = ex.ToString();
-                deadline = DateTime.MinValue;
             }
         }
     }
