@@ -769,6 +769,7 @@ namespace Easy_Connect_Designer
                         {
                             if (!_MultiSelection && _tmpElt != null && _tmpElt.GetType() == typeof(cCable)) _elt.setBehind(orderBeforeSelect, _tmpElt.Order);
                             _MultiSelection = false;
+                            _MultiSelectedElt = new List<cElement>();
                             _SelectedElt = null;
                             _elt.UnSelect();
                         }
@@ -939,9 +940,8 @@ namespace Easy_Connect_Designer
             Image tmpimg=Image.FromFile((cServices.AppFolder + "env\\couleur_trait.png").Replace('\\', Path.DirectorySeparatorChar));
             Graphics.FromImage(tmpimg).DrawLine(new Pen(colorDialog.Color, 4), 6, 32, 29, 32);
             toolStripButtonPen.Image=tmpimg;
-            // A new Pen is created instead of changing myPen, because pictures and pen-size
-            // changes hold the myPen instance itself. The selected elements' own pens are then
-            // recoloured.
+            // A new Pen is created instead of changing myPen; the selected elements' own pens are
+            // then recoloured.
             if (myPen != null) myPen = new Pen(colorDialog.Color, myPen.Width);
             else myPen = new Pen(colorDialog.Color, 1);
             if (_SelectedElt != null)
@@ -950,6 +950,7 @@ namespace Easy_Connect_Designer
                 {
                     if (e1.pen != null) e1.pen.Color = myPen.Color;
                 }
+                isModified = true;
                 DrawingZone.Invalidate();
             }
         }
@@ -1286,6 +1287,7 @@ namespace Easy_Connect_Designer
                 {
                    e1.brush = myBrush;
                 }
+                isModified = true;
                 DrawingZone.Invalidate();
             }
         }
@@ -1656,9 +1658,10 @@ namespace Easy_Connect_Designer
                 {
                     foreach (cElement el in _MultiSelectedElt)
                     {
-                        // After this, all selected elements share the myPen instance.
-                        el.pen = myPen;
+                        // Each selected element gets its own copy of myPen.
+                        el.pen = (Pen)myPen?.Clone();
                     }
+                    isModified = true;
                     DrawingZone.Invalidate();
                 }
             }
@@ -1670,6 +1673,7 @@ namespace Easy_Connect_Designer
             {
                 _elt.SetFront(_SelectedElt.Order);
                 orderBeforeSelect = _SelectedElt.Order;
+                isModified = true;
                 DrawingZone.Invalidate();
             }
         }
@@ -1680,6 +1684,7 @@ namespace Easy_Connect_Designer
             {
                 _elt.SetBack(_SelectedElt.Order);
                 orderBeforeSelect = _SelectedElt.Order;
+                isModified = true;
                 DrawingZone.Invalidate();
             }
         }
@@ -1702,7 +1707,7 @@ namespace Easy_Connect_Designer
                             pic.Width = img.Width;
                             pic.Height = img.Height;
                             pic.brush = null;
-                            pic.pen = myPen;
+                            if (myPen != null) pic.pen = (Pen)myPen.Clone();
                             _elt.AddItem(pic);
                             DrawingZone.Invalidate();
                             setScrollBar();
@@ -2071,6 +2076,7 @@ namespace Easy_Connect_Designer
                 _tabcurrent = 0;
                 toolPages.SelectedIndex = 0;
                 _SelectedElt = null;
+                _MultiSelectedElt = new List<cElement>();
                 isModified = false;
                 _projectFileName = "";
                 DrawingZone.Invalidate();
@@ -2333,8 +2339,8 @@ namespace Easy_Connect_Designer
         }
 
         /// <summary>
-        /// The page being left is stored before switching. _SelectedElt is cleared because it
-        /// belongs to the old page.
+        /// The page being left is stored before switching. _SelectedElt and _MultiSelectedElt are
+        /// cleared because they belong to the old page.
         /// </summary>
         private void toolPages_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -2344,6 +2350,7 @@ namespace Easy_Connect_Designer
                 _tabcurrent = toolPages.SelectedIndex;
                 _elt = _tabelt[_tabcurrent];
                 _SelectedElt = null;
+                _MultiSelectedElt = new List<cElement>();
                 DrawingZone.Select();
                 DrawingZone.Invalidate();
             }
@@ -2357,6 +2364,7 @@ namespace Easy_Connect_Designer
             {
                 toolPages.Items[_tabcurrent] = toolPages.Text;
                 _tabelt[_tabcurrent].tabname = toolPages.Text;
+                isModified = true;
             }
             
         }

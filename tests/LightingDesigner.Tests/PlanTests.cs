@@ -43,6 +43,18 @@ namespace LightingDesigner.Tests
         public void Key(Keys k, bool up = true) { Call(up ? "FormDesigner_KeyUp" : "FormDesigner_KeyDown", null, new KeyEventArgs(k)); }
 
         /// <summary>
+        /// A click with Ctrl held: Mono's X11 driver answers Control.ModifierKeys from its key state table.
+        /// </summary>
+        public void CtrlClick(float x, float y)
+        {
+            object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", All).GetValue(keyboard);
+            keys[(int)Keys.ControlKey] = 0x80;
+            Down(x, y); Up(x, y);
+            keys[(int)Keys.ControlKey] = 0;
+        }
+
+        /// <summary>
         /// Drops a list item at a point of the drawing zone; the handler takes screen coordinates.
         /// </summary>
         public void Drop(string text, float x, float y, string name = "", string imageKey = "")
@@ -177,8 +189,11 @@ namespace LightingDesigner.Tests
                 d.Down(10, 200); d.Move(20, 210); d.Move(40, 205); d.Up(40, 205);
                 d.Click("toolStripButtonStraitLine_Click");
                 d.Down(10, 300); d.Move(20, 310); d.Move(90, 350); d.Up(90, 350);
+                d.Key(Keys.Control | Keys.A);
                 ToolStripMenuItem size = new ToolStripMenuItem { Tag = 5 };
                 d.Call("toolStripPenSize_Click", size, EventArgs.Empty);
+                // each selected shape gets its own pen
+                Assert.NotSame(d.Items<cRectangle>()[0].pen, d.Items<cEllipse>()[0].pen);
 
                 cRectangle r = d.Items<cRectangle>()[0];
                 Assert.Equal(new RectangleF(10, 10, 101, 51), new RectangleF(r.X, r.Y, r.Width, r.Height));
@@ -228,6 +243,13 @@ namespace LightingDesigner.Tests
                 Assert.Equal(r[1].X + 10, d.Page.Items()[2].X);
                 // a copy has its own pen
                 Assert.NotSame(r[1].pen, d.Page.Items()[2].pen);
+                // a click on the empty plan drops the selection: Ctrl+click then Delete keeps r[0]
+                d.Down(16, 16); d.Up(16, 16);
+                d.Down(500, 400); d.Up(500, 400);
+                d.CtrlClick(205, 15);
+                d.Key(Keys.Delete);
+                Assert.Equal(3, d.Page.Items().Count);
+                Assert.Contains(r[0], d.Page.Items());
                 d.Key(Keys.Control | Keys.A);
                 d.Set("isModified", false);
                 d.Key(Keys.Delete);
