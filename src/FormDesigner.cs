@@ -891,9 +891,12 @@ namespace Easy_Connect_Designer
             else graphic.Clear(Color.LightGray);
             if (isDrawCadrillage)
             {
-                graphic.DrawRectangle(new Pen(Color.LightGreen), 0, 0, DrawingZone.Width-1, DrawingZone .Height-1);
-                for (int i = 0; i < DrawingZone.Width; i += intervalle) graphic.DrawLine(new Pen(Color.LightGreen, 0), new PointF(i, 0), new PointF(i, DrawingZone.Height));
-                for (int i = 0; i < DrawingZone.Height; i += intervalle) graphic.DrawLine(new Pen(Color.LightGreen, 0), new PointF(0, i), new PointF(DrawingZone.Width , i));
+                using (Pen border = new Pen(Color.LightGreen), grid = new Pen(Color.LightGreen, 0))
+                {
+                    graphic.DrawRectangle(border, 0, 0, DrawingZone.Width-1, DrawingZone .Height-1);
+                    for (int i = 0; i < DrawingZone.Width; i += intervalle) graphic.DrawLine(grid, new PointF(i, 0), new PointF(i, DrawingZone.Height));
+                    for (int i = 0; i < DrawingZone.Height; i += intervalle) graphic.DrawLine(grid, new PointF(0, i), new PointF(DrawingZone.Width , i));
+                }
             }
 
         }
@@ -936,10 +939,13 @@ namespace Easy_Connect_Designer
 
         private void toolStripSplitButtonColor_Click(object sender, EventArgs e)
         {
-            colorDialog.ShowDialog();
-            Image tmpimg=Image.FromFile((cServices.AppFolder + "env\\couleur_trait.png").Replace('\\', Path.DirectorySeparatorChar));
-            Graphics.FromImage(tmpimg).DrawLine(new Pen(colorDialog.Color, 4), 6, 32, 29, 32);
+            if (colorDialog.ShowDialog() != DialogResult.OK) return;
+            Image tmpimg;
+            using (Image png = Image.FromFile((cServices.AppFolder + "env\\couleur_trait.png").Replace('\\', Path.DirectorySeparatorChar))) tmpimg = new Bitmap(png);
+            using (Graphics g = Graphics.FromImage(tmpimg)) using (Pen p = new Pen(colorDialog.Color, 4)) g.DrawLine(p, 6, 32, 29, 32);
+            Image old = toolStripButtonPen.Image;
             toolStripButtonPen.Image=tmpimg;
+            if (old != null) old.Dispose();
             // A new Pen is created instead of changing myPen; the selected elements' own pens are
             // then recoloured.
             if (myPen != null) myPen = new Pen(colorDialog.Color, myPen.Width);
@@ -1276,10 +1282,13 @@ namespace Easy_Connect_Designer
 
         private void toolStripButtonBrush_Click(object sender, EventArgs e)
         {
-            colorDialog.ShowDialog();
-            Image tmpimg = Image.FromFile((cServices.AppFolder + "env\\pinceau.png").Replace('\\', Path.DirectorySeparatorChar));
-            Graphics.FromImage(tmpimg).DrawLine(new Pen(colorDialog.Color, 4), 6, 32, 30, 32);
+            if (colorDialog.ShowDialog() != DialogResult.OK) return;
+            Image tmpimg;
+            using (Image png = Image.FromFile((cServices.AppFolder + "env\\pinceau.png").Replace('\\', Path.DirectorySeparatorChar))) tmpimg = new Bitmap(png);
+            using (Graphics g = Graphics.FromImage(tmpimg)) using (Pen p = new Pen(colorDialog.Color, 4)) g.DrawLine(p, 6, 32, 30, 32);
+            Image old = toolStripButtonFond.Image;
             toolStripButtonFond.Image = tmpimg;
+            if (old != null) old.Dispose();
             myBrush = new SolidBrush(colorDialog.Color);
             if (_SelectedElt != null)
             {
@@ -1754,8 +1763,9 @@ namespace Easy_Connect_Designer
         }
 
         /// <summary>
-        /// Scroll ranges go from 0 to the project size minus the visible part in drawing units.
-        /// Setting Value raises ValueChanged, which copies the integer value into _DrawingTopLeft.
+        /// Scroll ranges go from 0 to the project size minus the visible part, in pixels at the
+        /// current scale like _DrawingTopLeft. Setting Value raises ValueChanged, which copies the
+        /// integer value into _DrawingTopLeft.
         /// When a value is out of range, the catch sets it to 0 and the view jumps to the origin.
         /// </summary>
         private void setScrollBar()
@@ -1763,7 +1773,7 @@ namespace Easy_Connect_Designer
             if (_elt != null)
             {
                 RectangleF r = _elt.GetRectangleProjet();
-                if (r.Width > DrawingZone.Width) hScrollBar1.Maximum = (int)(r.Width - (DrawingZone.Width / _DrawingCoef));
+                if (r.Width * _DrawingCoef > DrawingZone.Width) hScrollBar1.Maximum = (int)(r.Width * _DrawingCoef - DrawingZone.Width);
                 else hScrollBar1.Maximum = 0;
                 hScrollBar1.Minimum = 0;
                 try
@@ -1774,7 +1784,7 @@ namespace Easy_Connect_Designer
                 {
                     hScrollBar1.Value = 0;
                 }
-                if (r.Height > DrawingZone.Height) vScrollBar1.Maximum = (int)(r.Height - (DrawingZone.Height / _DrawingCoef));
+                if (r.Height * _DrawingCoef > DrawingZone.Height) vScrollBar1.Maximum = (int)(r.Height * _DrawingCoef - DrawingZone.Height);
                 else vScrollBar1.Maximum = 0;
                 vScrollBar1.Minimum = 0;
                 try
@@ -2493,6 +2503,7 @@ namespace Easy_Connect_Designer
             System.Drawing.StringFormat drawFormat = new System.Drawing.StringFormat();
             drawFormat.Alignment=StringAlignment.Center;
             e.Graphics.DrawString(Program.lang.GetLabel("FORMDESIGNER.APPLIQUELANGUE24"), font, drawBrush, new Rectangle(0, 10, pictureBox2.Width, pictureBox2.Height), drawFormat);
+            font.Dispose(); drawBrush.Dispose(); drawFormat.Dispose();
         }
 
         private void button5_Click(object sender, EventArgs e)
@@ -2708,9 +2719,9 @@ namespace Easy_Connect_Designer
         }
 
         /// <summary>
-        /// Each wheel event scales by 5 %, with a floor of 0.1 when zooming out. The offset moves
-        /// by the cursor position times the change of scale, so a cursor at x 400 with the coef
-        /// going from 1 to 1.05 moves it 20 px.
+        /// Each wheel event scales by 5 %, with a floor of 0.1 when zooming out. The offset keeps
+        /// the drawing point under the cursor in place: at coef 1 and offset 0, a cursor at x 400
+        /// with the coef going to 1.05 moves it 20 px.
         /// </summary>
         private void Form_MouseWheel(object sender, MouseEventArgs e)
         {
@@ -2727,7 +2738,7 @@ namespace Easy_Connect_Designer
             }
 
             // currentPoint is in DrawingZone pixels, set by DrawingZone_MouseMove.
-            _DrawingTopLeft = new PointF(currentPoint.X * (_DrawingCoef - cdtmp) + _DrawingTopLeft.X, currentPoint.Y * (_DrawingCoef - cdtmp) + _DrawingTopLeft.Y);
+            _DrawingTopLeft = new PointF((currentPoint.X + _DrawingTopLeft.X) * _DrawingCoef / cdtmp - currentPoint.X, (currentPoint.Y + _DrawingTopLeft.Y) * _DrawingCoef / cdtmp - currentPoint.Y);
             setScrollBar();
             DrawingZone.Invalidate();
         }

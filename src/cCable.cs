@@ -51,7 +51,12 @@ namespace Easy_Connect_Designer
             
             try
             {
-                i = new Bitmap(Image.FromFile(ImgPath.Replace('\\', System.IO.Path.DirectorySeparatorChar)), new Size(50,50));
+                using (Image src = Image.FromFile(ImgPath.Replace('\\', System.IO.Path.DirectorySeparatorChar)))
+                {
+                    Bitmap m = new Bitmap(src, new Size(50,50));
+                    i.Dispose();
+                    i = m;
+                }
                 i.MakeTransparent();
             }
             catch(Exception){}
@@ -83,14 +88,16 @@ namespace Easy_Connect_Designer
                 {
                     try
                     {
-                        Bitmap img = new Bitmap(ImgPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
-                        img.MakeTransparent();
-                        g.DrawImage(img, l[0].X - 40 * _Coef, l[0].Y, 36 * _Coef, 35 * _Coef);
+                        using (Bitmap img = new Bitmap(ImgPath.Replace('\\', System.IO.Path.DirectorySeparatorChar)))
+                        {
+                            img.MakeTransparent();
+                            g.DrawImage(img, l[0].X - 40 * _Coef, l[0].Y, 36 * _Coef, 35 * _Coef);
+                        }
                     }
                     catch (Exception) { }
                     // DrawLines needs at least two points.
                     if (l.Count > 1)
-                        g.DrawLines(new Pen(Color.White, pen.Width + 2), l.ToArray());
+                        using (Pen halo = new Pen(Color.White, pen.Width + 2)) g.DrawLines(halo, l.ToArray());
                 }
                 else
                 {
@@ -112,7 +119,7 @@ namespace Easy_Connect_Designer
                         width=(int)(2*_Coef);
                     }
                     if (l.Count > 1)
-                        g.DrawLines(new Pen(c,pen.Width + width), l.ToArray());
+                        using (Pen halo = new Pen(c,pen.Width + width)) g.DrawLines(halo, l.ToArray());
                 }
                 // Three strokes over one path, each lighter and thinner, give a shaded look. With
                 // a black pen of width 3, the strokes are RGB 0 at width 3, RGB 25 at width 2 and
@@ -134,6 +141,7 @@ namespace Easy_Connect_Designer
                     g.DrawPath(p, GP);
                     g.DrawPath(p2, GP);
                     g.DrawPath(p3, GP);
+                    p.Dispose(); p2.Dispose(); p3.Dispose(); GP.Dispose();
 
                     //Draw Round & Long
                     DrawBulle(ref g, _pRef, _Coef,l,Selected);

@@ -153,12 +153,12 @@ namespace Easy_Connect_Designer
 		/// </summary>
 		private void SupprimeES(cConnections _con)
 		{
-			// Connected is cleared even if the element still has other connections.
-			_con._E1._e.Connected=false;
+			// Connected stays set while the element has another connection.
+			_con._E1._e.Connected=_items.Exists(i => i != _con && (i._E1._e == _con._E1._e || i._E2._e == _con._E1._e));
 			if (_con._E1._e.InputsUsed > 0)
 			{_con._E1._e.InputsUsed--;}
 			
-			_con._E2._e.Connected=false;
+			_con._E2._e.Connected=_items.Exists(i => i != _con && (i._E1._e == _con._E2._e || i._E2._e == _con._E2._e));
 			if (_con._E2._e.OutputsUsed > 0)
 			{_con._E2._e.OutputsUsed--;}
 		}

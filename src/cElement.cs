@@ -190,7 +190,7 @@ namespace Easy_Connect_Designer
 			return OutputsUsed < Outputs;
 		}
 
-		public object Clone()
+		public virtual object Clone()
 		{
 			cElement c = (cElement)this.MemberwiseClone();
 			if (pen != null) c.pen = (Pen)pen.Clone();

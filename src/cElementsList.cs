@@ -162,15 +162,14 @@ namespace Easy_Connect_Designer
 			RectangleF r = new Rectangle(0,0,0,0);
 			foreach( cElement e in _items )
 			{
-				// The else-if skips the right-edge test when an element extends the left side. An
-				// element that is both further left and wider than the current box is not fully
-				// covered.
+				// An element may extend the box on both sides, so the right edge is tested after
+				// the left one.
 				if(e.X < r.X)
 				{
 					r.Width += r.X - e.X;
 					r.X = e.X;
 				}
-				else if(e.X + e.Width > r.X + r.Width)
+				if(e.X + e.Width > r.X + r.Width)
 				{
 					r.Width = e.X + e.Width - r.X;
 				}
@@ -179,7 +178,7 @@ namespace Easy_Connect_Designer
 					r.Height += r.Y - e.Y;
 					r.Y = e.Y;
 				}
-				else if(e.Y + e.Height > r.Y + r.Height)
+				if(e.Y + e.Height > r.Y + r.Height)
 				{
 					r.Height = e.Y + e.Height - r.Y;
 				}
@@ -446,6 +445,7 @@ namespace Easy_Connect_Designer
                     }
                 }
             }
+            gr.Dispose();
             return b;
 		}
 		

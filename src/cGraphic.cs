@@ -96,35 +96,36 @@ namespace Easy_Connect_Designer
             }
 
             // Fond
-            g.FillEllipse(new SolidBrush(Color.White), 0, 0, _h * 3, _h * 3);
+            using (SolidBrush b = new SolidBrush(Color.White)) g.FillEllipse(b, 0, 0, _h * 3, _h * 3);
 
             // 'Led haut gauche
             Rectangle _rect = new Rectangle(_h, 0, _h, _h);
-            g.FillEllipse(new SolidBrush(_c1), _rect);
+            using (SolidBrush b = new SolidBrush(_c1)) g.FillEllipse(b, _rect);
 
             // 'Led haut droit
             _rect = new Rectangle(_h * 2, (int)(_h * 0.5), _h, _h);
-            g.FillEllipse(new SolidBrush(_c1), _rect);
+            using (SolidBrush b = new SolidBrush(_c1)) g.FillEllipse(b, _rect);
 
             // 'Led bas droit
             _rect = new Rectangle(_h * 2, (int)(_h * 1.5), _h, _h);
-            g.FillEllipse(new SolidBrush(_c2), _rect);
+            using (SolidBrush b = new SolidBrush(_c2)) g.FillEllipse(b, _rect);
 
             // 'Led bas gauche
             _rect = new Rectangle(_h, _h * 2, _h, _h);
-            g.FillEllipse(new SolidBrush(_c2), _rect);
+            using (SolidBrush b = new SolidBrush(_c2)) g.FillEllipse(b, _rect);
 
             // 'Led gauche bas
             _rect = new Rectangle(0, (int)(_h * 1.5), _h, _h);
-            g.FillEllipse(new SolidBrush(_c3), _rect);
+            using (SolidBrush b = new SolidBrush(_c3)) g.FillEllipse(b, _rect);
 
             // 'Led gauche haut
             _rect = new Rectangle(0, (int)(_h * 0.5), _h, _h);
-            g.FillEllipse(new SolidBrush(_c3), _rect);
+            using (SolidBrush b = new SolidBrush(_c3)) g.FillEllipse(b, _rect);
 
             // 'Led centre
             _rect = new Rectangle(_h, _h, _h, _h);
-            g.FillEllipse(new SolidBrush(_c4), _rect);
+            using (SolidBrush b = new SolidBrush(_c4)) g.FillEllipse(b, _rect);
+            g.Dispose();
             return _image;
         }
     }

@@ -62,20 +62,19 @@ namespace Easy_Connect_Designer
             if (tl > longmax)
             {
                 _Points[1] = new PointF(_Points[0].X + ((_Points[1].X - _Points[0].X) * longmax / tl), _Points[0].Y + ((_Points[1].Y - _Points[0].Y) * longmax / tl));
+                CalculeRectangle();
             }
 		}
 		
 		protected void CalculeRectangle()
 		{
-			// Xmax and Ymax start at 0, so for points with all negative coordinates Width and
-			// Height measure from 0 rather than from the real maximum.
 			X = 1e+11f;
 			Y = 1e+11f;
 			Width = 0;
 			Height = 0;
 			
-			float Xmax = 0;
-			float Ymax = 0;
+			float Xmax = -1e+11f;
+			float Ymax = -1e+11f;
 			
 			//On parcourt tous les points
 			foreach( PointF p in _Points )
@@ -168,9 +167,9 @@ namespace Easy_Connect_Designer
 				// On selection, a wider white line is drawn underneath as a halo. A single point
 				// draws nothing.
 				if( Selected && poly.Count > 1)
-					g.DrawLines(new Pen(Color.White, pen.Width * _Coef + 2) , poly.ToArray());
+					using (Pen halo = new Pen(Color.White, pen.Width * _Coef + 2)) g.DrawLines(halo, poly.ToArray());
 				if (poly.Count > 1)
-					g.DrawLines(new Pen(pen.Color, pen.Width * _Coef), poly.ToArray());
+					using (Pen line = new Pen(pen.Color, pen.Width * _Coef)) g.DrawLines(line, poly.ToArray());
 			}
 			
 			if(Selected)
@@ -179,10 +178,12 @@ namespace Easy_Connect_Designer
 		
 		public override bool CheckSelection(float _X, float _Y, PointF _pRef, float _Coef)
 		{
-			if(	_X >= GetX(X, _pRef, _Coef) &&
-				_X < GetX(X, _pRef, _Coef) + GetWidth(Width, _Coef) &&
-				_Y >= GetY(Y, _pRef, _Coef) &&
-				_Y < GetY(Y, _pRef, _Coef) + GetHeight(Height, _Coef) )
+			// The box is widened by the tolerance that CheckSegment allows across a segment, so a
+			// flat box, as a straight horizontal or vertical line has, still lets clicks through.
+			if(	_X >= GetX(X, _pRef, _Coef) - (pen.Width + 2) &&
+				_X <= GetX(X, _pRef, _Coef) + GetWidth(Width, _Coef) + (pen.Width + 2) &&
+				_Y >= GetY(Y, _pRef, _Coef) - (pen.Width + 2) &&
+				_Y <= GetY(Y, _pRef, _Coef) + GetHeight(Height, _Coef) + (pen.Width + 2) )
 			{
 				for( int i = 1; i < _Points.Count; i++ )
 				{
@@ -195,20 +196,21 @@ namespace Easy_Connect_Designer
 		}
 		
 		/// <summary>
-		/// Rotates the click into the segment's frame and then tests its length and a tolerance of
-		/// pen width + 2 across it. Vertical segments keep an angle of 0, because Atan is only used
-		/// when X differs.
+		/// Rotates the click into the segment's frame and then tests its length, from the start
+		/// point on, and a tolerance of pen width + 2 across it. Vertical segments take an angle of
+		/// PI/2, because Atan is only used when X differs.
 		/// </summary>
 		private bool CheckSegment( PointF _p1, PointF _p2, float _x, float _y )
 		{
 			PointF _u = new PointF(_p2.X - _p1.X, _p2.Y - _p1.Y);
-			double _ang = 0;
+			double _ang = Math.PI / 2;
 			if( _u.X != 0 )
 				_ang = Math.Atan((double) _u.Y / (double) _u.X);
 			
 			PointF _mv = Rotation(new PointF(_x - _p1.X, _y - _p1.Y), _ang);
 			
-			return (Math.Abs(_mv.X) <= Math.Sqrt(Math.Pow(_u.X, 2) + Math.Pow(_u.Y, 2)) && Math.Abs(_mv.Y) <= pen.Width + 2);
+			// The click lies on the segment's side of the start point when it goes the same way.
+			return ((_x - _p1.X) * _u.X + (_y - _p1.Y) * _u.Y >= 0 && Math.Abs(_mv.X) <= Math.Sqrt(Math.Pow(_u.X, 2) + Math.Pow(_u.Y, 2)) && Math.Abs(_mv.Y) <= pen.Width + 2);
 		}
 		
 		private float LongueurSegment(PointF _p1, PointF _p2)
@@ -219,7 +221,7 @@ namespace Easy_Connect_Designer
 		private PointF Rotation(PointF _p, double _ang)
 		{
 			PointF _r = new PointF();
-			// Atan never returns exactly PI/2, so in practice the general formula always runs.
+			// Atan never returns exactly PI/2: this is the angle of a vertical segment.
 			if( _ang == Math.PI / 2)
 			{
 				_r.X = _p.Y;
@@ -233,9 +235,14 @@ namespace Easy_Connect_Designer
 			return _r;
 		}
 		
-		public object Clone()
+		/// <summary>
+		/// The copy gets its own point list, so moving or resizing it leaves the original alone.
+		/// </summary>
+		public override object Clone()
 		{
-			return this.MemberwiseClone();
+			cLines c = (cLines)base.Clone();
+			c._Points = new List<PointF>(_Points);
+			return c;
 		}
 	}
 }

@@ -40,6 +40,7 @@ namespace Easy_Connect_Designer
 			    // to the box, e.g. 10 pt at 1.5 gives 15 pt.
 			    Font redactedfont = new Font(font.Name, font.Size*_Coef,font.Style);
 				g.DrawString(text,redactedfont, fontcolor, rect, stringFormat);
+				redactedfont.Dispose(); stringFormat.Dispose();
 		       }
 		       
 		       if (pen!=null)

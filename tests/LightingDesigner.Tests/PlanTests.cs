@@ -189,6 +189,12 @@ namespace LightingDesigner.Tests
                 d.Down(10, 200); d.Move(20, 210); d.Move(40, 205); d.Up(40, 205);
                 d.Click("toolStripButtonStraitLine_Click");
                 d.Down(10, 300); d.Move(20, 310); d.Move(90, 350); d.Up(90, 350);
+                d.Down(500, 100); d.Move(500, 200); d.Move(500, 300); d.Up(500, 300);
+                // a straight vertical line is picked by a click beside its middle
+                d.Click("toolStripSelect_Click");
+                d.Down(800, 500); d.Up(800, 500);
+                d.Down(501, 200); d.Up(501, 200);
+                Assert.Same(d.Items<cLines>()[2], d.Get<cElement>("_SelectedElt"));
                 d.Key(Keys.Control | Keys.A);
                 ToolStripMenuItem size = new ToolStripMenuItem { Tag = 5 };
                 d.Call("toolStripPenSize_Click", size, EventArgs.Empty);
@@ -203,6 +209,13 @@ namespace LightingDesigner.Tests
                 Assert.Equal(new PointF(90, 350), lines[1].GetPoints()[1]);
                 Assert.Equal(2, lines[1].GetNbPoints());
                 Assert.Equal(5, d.Get<Pen>("myPen").Width);
+
+                // a pasted line moved by an arrow key leaves the original where it was
+                d.Key(Keys.Control | Keys.C);
+                d.Key(Keys.Control | Keys.V);
+                d.Key(Keys.Right, false);
+                Assert.Equal(new PointF(10, 200), lines[0].GetPoints()[0]);
+                Assert.Equal(new PointF(11, 200), d.Items<cLines>()[3].GetPoints()[0]);
             }
         }
 
@@ -264,6 +277,15 @@ namespace LightingDesigner.Tests
                 PointF before = d.Get<PointF>("_DrawingTopLeft");
                 d.Down(300, 300); d.Move(280, 290);
                 Assert.Equal(new PointF(before.X + 20, before.Y + 10), d.Get<PointF>("_DrawingTopLeft"));
+
+                // zoomed in and scrolled to the end, the far right of the plan is in view
+                d.Click("toolStripRectangle_Click");
+                d.Drag(1900, 10, 2000, 60);
+                d.Click("toolStripButtonZoomP_Click");
+                HScrollBar h = d.Get<HScrollBar>("hScrollBar1");
+                h.Value = h.Maximum;
+                cRectangle far = d.Items<cRectangle>()[0];
+                Assert.InRange(far.GetX(far.X + far.Width, d.Get<PointF>("_DrawingTopLeft"), 1.2f), 0, d.Get<Control>("DrawingZone").Width);
             }
         }
 
