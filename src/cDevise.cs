@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace Easy_Connect_Designer
 {
     public class cDevise
@@ -9,16 +11,17 @@ namespace Easy_Connect_Designer
 
         public cDevise()
         {
-            MillierSep = " ";
+            // A space, kept as its stored code: config.xml reads a lone space back as "".
+            MillierSep = "E";
             NbDecimales = 2;
             Symbole = "€";
             Position = PositionSymbole.Derriere;
         }
 
         /// <summary>
-        /// Builds a .NET custom format such as "#,##0.00" from the settings. The separator is
-        /// inserted literally, so a value other than "," is treated as literal text, not as
-        /// grouping.
+        /// Builds a .NET custom format such as "#,##0.00" from the settings and formats with the
+        /// current culture's numbers, the separator set ("" for none) put between every group of
+        /// three digits; the decimal separator stays the culture's.
         /// </summary>
         public string Format(double m)
         {
@@ -40,9 +43,11 @@ namespace Easy_Connect_Designer
                 MillierSepar = " ";
             }
 
-            // Example with the defaults: 1234.5 gives "1 234.50 €" under the current culture's
-            // decimal rules.
-            retour = string.Format("{0:#" + MillierSepar + "##0" + decimales + "}", m);
+            // Example with the defaults: 1234567.5 gives "1 234 567.50 €" under the current
+            // culture's decimal rules.
+            NumberFormatInfo nfi = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
+            nfi.NumberGroupSeparator = MillierSepar;
+            retour = string.Format(nfi, "{0:#,##0" + decimales + "}", m);
             if (Symbole != "")
             {
                 if (Position == PositionSymbole.Derriere)

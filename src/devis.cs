@@ -27,8 +27,10 @@ namespace Easy_Connect_Designer
             int numLigne = 1;
             // Schema-built lines are zeroed rather than dropped so that a line still on the
             // diagram keeps its position, numLigne and remise when it is counted again. Lines left
-            // at zero are removed at the end, and custom lines are never touched.
+            // at zero are removed at the end, and custom lines are never touched. New lines are
+            // numbered after the highest numLigne already in the list.
             foreach (cLigneDevis ld in liste){
+                numLigne = Math.Max(numLigne, ld.numLigne + 1);
                 if (ld.ligneCustom==false){
                     ld.quantite = 0; //on vide les quantités de toutes les lignes issues du schéma
                     ld.quantiteSchema = 0;
@@ -77,6 +79,7 @@ namespace Easy_Connect_Designer
                             ld.refArticle = refForDevis;
                             ld.libelleArticle = _baseArticle.Items[refForDevis].GetLib(Program.lang.CodeLangue);
                             SetPrixFromTarif(ld);
+                            ld.image.Dispose();
                             ld.image = composant.CreateMiniature();
                         }
 
@@ -87,6 +90,7 @@ namespace Easy_Connect_Designer
                             ld.refArticle = refForDevis;
                             ld.libelleArticle = _baseArticle.Items[refForDevis].GetLib(Program.lang.CodeLangue);
                             SetPrixFromTarif(ld);
+                            ld.image.Dispose();
                             ld.image = cable.CreateMiniature();
                         }
 
@@ -104,6 +108,7 @@ namespace Easy_Connect_Designer
                             // remise and numLigne.
                             liste[idx].prixachat = ld.prixachat;
                             liste[idx].PUHT = ld.PUHT;
+                            ld.image.Dispose();
                         }
                         else { liste.Add(ld); numLigne++; }
                     }
@@ -142,8 +147,8 @@ namespace Easy_Connect_Designer
 
         public cLigneDevis GetLigneSousTotal()
         {
-            // The sub-total is worked out once when the line is created. Later changes to liste do
-            // not update it.
+            // The line is created once; its total is worked out again on each call, so it follows
+            // the changes to liste.
             if (_lSousTotal == null)
             {
                 _lSousTotal = new cLigneDevis();
@@ -152,9 +157,9 @@ namespace Easy_Connect_Designer
                 _lSousTotal.ligneCommentaire = true;
                 _lSousTotal.libelleArticle = "Sous-Total";
                 _lSousTotal.prixachat = 0;
-                _lSousTotal.PUHT = getTotalHT();
                 _lSousTotal.quantite = 1;
             }
+            _lSousTotal.PUHT = getTotalHT();
             return _lSousTotal;
         }
 

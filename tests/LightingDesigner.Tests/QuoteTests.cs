@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -266,6 +267,7 @@ namespace LightingDesigner.Tests
         public void Job2_EditedLinesAndACustomLineUpdateTheTotals()
         {
             NewAppFolder(true, true);
+            Program.LoadConfig();   // the currency settings as a later start reads them back
             using (FormDesigner f = DesignerWithPlan())
             {
                 WithQuoteWindow(f, q =>
@@ -273,6 +275,7 @@ namespace LightingDesigner.Tests
                     cDevis d = q.devis;
                     int sp = Row(q, "SP001");
                     cLigneDevis spot = d.listSection[0].liste[1];
+                    d.listSection[0].GetLigneSousTotal();
 
                     Type(q, sp, q.colQte, "4");
                     Assert.Equal(4, spot.quantite);
@@ -282,6 +285,8 @@ namespace LightingDesigner.Tests
                     Assert.Equal(10f, spot.remise);
                     Assert.Equal(Money(Math.Round(4 * 25.5 * 0.9 * 1.2, 2)), Cell(q, sp, q.colTotal));
                     Assert.Equal(Money(25.5), Cell(q, sp, q.colPU));
+                    // the page's sub-total follows
+                    Assert.Equal(d.listSection[0].getTotalHT(), d.listSection[0].GetLigneSousTotal().PUHT);
 
                     // a mistyped or impossible value is refused and the cell shows the line again
                     Type(q, sp, q.colQte, "abc");
@@ -305,6 +310,16 @@ namespace LightingDesigner.Tests
                     Assert.Same(custom, d.listSection[1].liste.Last());
                     Assert.Equal("POSE", custom.refArticle);
                     Assert.Equal(Money(108), Cell(q, row, q.colTotal));
+                    // amounts are grouped by thousands with the separator set, the decimals as they were
+                    string dec = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                    Assert.Equal("0" + dec + "50 €", Program.config.Devise.Format(0.5));
+                    Type(q, row, q.colPU, "500000");
+                    Assert.Equal("1 200 000" + dec + "00 €", Cell(q, row, q.colTotal));
+                    Program.config.Devise.MillierSep = ".";
+                    Type(q, row, q.colQte, "2");
+                    Assert.Equal("1.200.000" + dec + "00 €", Cell(q, row, q.colTotal));
+                    Program.config.Devise.MillierSep = "E";
+                    Type(q, row, q.colPU, "45");
 
                     // the totals follow, formatted with the currency settings
                     Assert.Equal("Total excl. VAT : " + Money(d.getTotalHT()), q.labelTotalHT.Text);
