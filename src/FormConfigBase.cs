@@ -222,14 +222,15 @@ namespace Easy_Connect_Designer
                         Directory.CreateDirectory(fullPath);
                     }
                     fullPath = fullPath + "tarifs.csv";
-                    this._tarifCSVFilename = fullPath;
-                    if (File.Exists(fullPath))
-                    {
-                        File.Delete(fullPath);
-                    }
                     OpenFileDialog dialog = new OpenFileDialog();
+                    // Cancelling the dialog keeps the CSV already staged and its path.
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
+                        this._tarifCSVFilename = fullPath;
+                        if (File.Exists(fullPath))
+                        {
+                            File.Delete(fullPath);
+                        }
                         FromProgress progress = new FromProgress();
                         try
                         {
@@ -264,7 +265,14 @@ namespace Easy_Connect_Designer
             dialog.Filter = "Fichier de mise à jour de tarifs (*.dat)|*.dat";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                this.CreateTarifFile(dialog.FileName);
+                try
+                {
+                    this.CreateTarifFile(dialog.FileName);
+                }
+                catch (Exception exception)
+                {
+                    MessageBox.Show("Erreur : " + exception.Message);
+                }
             }
         }
 
@@ -733,8 +741,9 @@ namespace Easy_Connect_Designer
                         this.ChargeListe(this._ArtList, ref progress);
 
                     }
-                    catch
+                    catch (Exception exception)
                     {
+                        MessageBox.Show("Erreur : " + exception.Message);
                     }
                     progress.Close();
                 }
@@ -1015,46 +1024,50 @@ namespace Easy_Connect_Designer
                     // Each article has four image variants in AppFolder\images: the file name with
                     // no prefix, or prefixed with D, O or S. The column headers show the same
                     // pattern.
-                    Graphics.FromImage(image).DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
+                    using (Graphics g = Graphics.FromImage(image)) using (Image file = Image.FromFile((cServices.AppFolder + @"images\" + article.Image).Replace('\\', Path.DirectorySeparatorChar))) g.DrawImage(file, 0, 0, 50, 50);
                 }
                 catch
                 {
                     Graphics graphics = Graphics.FromImage(image);
                     graphics.DrawLine(new Pen(Color.Red, 4f), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))), (int)(((((50 - num2) / 2) + num2))));
                     graphics.DrawLine(new Pen(Color.Red, 4f), (int)(((((50 - num2) / 2) + num2))), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))));
+                    graphics.Dispose();
                 }
                 Bitmap bitmap2 = new Bitmap(50, 50);
                 try
                 {
-                    Graphics.FromImage(bitmap2).DrawImage(Image.FromFile((cServices.AppFolder + @"images\D" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
+                    using (Graphics g = Graphics.FromImage(bitmap2)) using (Image file = Image.FromFile((cServices.AppFolder + @"images\D" + article.Image).Replace('\\', Path.DirectorySeparatorChar))) g.DrawImage(file, 0, 0, 50, 50);
                 }
                 catch
                 {
                     Graphics graphics2 = Graphics.FromImage(bitmap2);
                     graphics2.DrawLine(new Pen(Color.Red, 4f), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))), (int)(((((50 - num2) / 2) + num2))));
                     graphics2.DrawLine(new Pen(Color.Red, 4f), (int)(((((50 - num2) / 2) + num2))), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))));
+                    graphics2.Dispose();
                 }
                 Bitmap bitmap3 = new Bitmap(50, 50);
                 try
                 {
-                    Graphics.FromImage(bitmap3).DrawImage(Image.FromFile((cServices.AppFolder + @"images\O" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
+                    using (Graphics g = Graphics.FromImage(bitmap3)) using (Image file = Image.FromFile((cServices.AppFolder + @"images\O" + article.Image).Replace('\\', Path.DirectorySeparatorChar))) g.DrawImage(file, 0, 0, 50, 50);
                 }
                 catch
                 {
                     Graphics graphics3 = Graphics.FromImage(bitmap3);
                     graphics3.DrawLine(new Pen(Color.Red, 4f), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))), (int)(((((50 - num2) / 2) + num2))));
                     graphics3.DrawLine(new Pen(Color.Red, 4f), (int)(((((50 - num2) / 2) + num2))), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))));
+                    graphics3.Dispose();
                 }
                 Bitmap bitmap4 = new Bitmap(50, 50);
                 try
                 {
-                    Graphics.FromImage(bitmap4).DrawImage(Image.FromFile((cServices.AppFolder + @"images\S" + article.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
+                    using (Graphics g = Graphics.FromImage(bitmap4)) using (Image file = Image.FromFile((cServices.AppFolder + @"images\S" + article.Image).Replace('\\', Path.DirectorySeparatorChar))) g.DrawImage(file, 0, 0, 50, 50);
                 }
                 catch
                 {
                     Graphics graphics4 = Graphics.FromImage(bitmap4);
                     graphics4.DrawLine(new Pen(Color.Red, 4f), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))), (int)(((((50 - num2) / 2) + num2))));
                     graphics4.DrawLine(new Pen(Color.Red, 4f), (int)(((((50 - num2) / 2) + num2))), (int)(((50 - num2) / 2)), (int)(((50 - num2) / 2)), (int)(((((50 - num2) / 2) + num2))));
+                    graphics4.Dispose();
                 }
                 // The item text is the article Ref, which is also the key of _ArtList.Items.
                 // Deletion and editing look articles up by this text.
@@ -1090,7 +1103,7 @@ namespace Easy_Connect_Designer
                 {
                     // Tariff thumbnails come from the application image folder, named by tariff
                     // key plus .png, not from the extracted tariff folder.
-                    Graphics.FromImage(image).DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + tarif.Key + ".png").Replace('\\', Path.DirectorySeparatorChar)), 0, 0, 50, 50);
+                    using (Graphics g = Graphics.FromImage(image)) using (Image file = Image.FromFile((cServices.AppFolder + @"images\" + tarif.Key + ".png").Replace('\\', Path.DirectorySeparatorChar))) g.DrawImage(file, 0, 0, 50, 50);
                 }
                 catch
                 {
@@ -1098,6 +1111,7 @@ namespace Easy_Connect_Designer
                     Graphics graphics = Graphics.FromImage(image);
                     graphics.DrawLine(new Pen(Color.Red, 4f), start, start, start + crossSize, start + crossSize);
                     graphics.DrawLine(new Pen(Color.Red, 4f), start + crossSize, start, start, start + crossSize);
+                    graphics.Dispose();
                 }
                 BetterListViewItem item = new BetterListViewItem(tarif.Key);
                 item.SubItems.Add(tarif.Value.RefClient);

@@ -131,9 +131,11 @@ namespace Easy_Connect_Designer
 
                 // If the drawing cannot be loaded, the box shows a blank image in the control
                 // colour.
-                g.DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + _art.PhotoSize).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, picDesc.Width, picDesc.Height);
+                using (Image img = Image.FromFile((cServices.AppFolder + @"images\" + _art.PhotoSize).Replace('\\', Path.DirectorySeparatorChar)))
+                    g.DrawImage(img, 0, 0, picDesc.Width, picDesc.Height);
             }
             catch (Exception) { g.Clear(SystemColors.Control); }
+            g.Dispose();
 
 
             picDesc.Image = emptyImage;
@@ -149,7 +151,14 @@ namespace Easy_Connect_Designer
       
              Image emptyImage = new Bitmap(pictArt.Width, pictArt.Height);
              Graphics g = Graphics.FromImage(emptyImage);
-             g.DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + _art.Image).Replace('\\', Path.DirectorySeparatorChar)), 0, 0, pictArt.Width, pictArt.Height);
+             // As in DrawScheme, a main picture that cannot be loaded leaves a blank image in the
+             // control colour, under the option.
+             try
+             {
+                 using (Image img = Image.FromFile((cServices.AppFolder + @"images\" + _art.Image).Replace('\\', Path.DirectorySeparatorChar)))
+                     g.DrawImage(img, 0, 0, pictArt.Width, pictArt.Height);
+             }
+             catch (Exception) { g.Clear(SystemColors.Control); }
 
              if (cbOption.SelectedIndex > 0 && _optionRef != "")
              {
@@ -173,7 +182,8 @@ namespace Easy_Connect_Designer
                          int h = (int)Math.Round(supph);
 
 
-                         g.DrawImage(Image.FromFile((cServices.AppFolder + @"images\" + o.Image).Replace('\\', Path.DirectorySeparatorChar)), pictArt.Width - w, pictArt.Height - h, w, h);
+                         using (Image img = Image.FromFile((cServices.AppFolder + @"images\" + o.Image).Replace('\\', Path.DirectorySeparatorChar)))
+                             g.DrawImage(img, pictArt.Width - w, pictArt.Height - h, w, h);
                      }
                      else if (o_coul >= 0)
                          g.DrawImage(cGraphic.DrawLED(30, o_coul), pictArt.Width - 45, pictArt.Height - 45, 30, 30);
@@ -183,7 +193,10 @@ namespace Easy_Connect_Designer
 
              }
 
+             g.Dispose();
+             Image old = pictArt.Image;
              pictArt.Image = emptyImage;
+             if (old != null) old.Dispose();
              return;
         }
 

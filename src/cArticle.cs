@@ -128,10 +128,16 @@ namespace Easy_Connect_Designer
             //Draw Text
             System.Drawing.Font font = new System.Drawing.Font("Arial", 32);
 
-            // Unlike GetLib, the code is used as given, with no English fallback and no customer
-            // designation. Text is clipped to a band three font heights tall across the full
-            // width.
-            graphicsImage.DrawString(this.Lib[codeLangue].ToString(), font, new SolidBrush(Color.Black), new Rectangle(0, 0, _img.Width, (int)font.GetHeight()*3));
+            SolidBrush brush = new SolidBrush(Color.Black);
+
+            // As in GetLib, a code without a label falls back to English, but no customer
+            // designation is used. Text is clipped to a band three font heights tall across the
+            // full width.
+            if (!this.Lib.ContainsKey(codeLangue)) codeLangue = "EN";
+            graphicsImage.DrawString(this.Lib[codeLangue].ToString(), font, brush, new Rectangle(0, 0, _img.Width, (int)font.GetHeight()*3));
+            brush.Dispose();
+            font.Dispose();
+            graphicsImage.Dispose();
 
             // Draws on the passed image itself and returns that same instance.
             return _img;

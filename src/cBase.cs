@@ -204,13 +204,15 @@ namespace Easy_Connect_Designer
                                 values.Add(valuesTab);
                                 valuesTab = new cElementsList();
                             }
-                            // addLine is reset whether or not the line was kept, so one bad
-                            // connection does not discard the following ones.
+                            // addLine and the end count are reset whether or not the line was
+                            // kept, so one bad connection does not discard or turn round the
+                            // following ones.
                             if (rdr.Name == "Connexion")
                             {
                                 if(myLine != null & addLine)
                                     valuesTab.ConnectElt.Add(myLine);
                                 addLine = true;
+                                connectPointIndex = 0;
                             }
                             else if (rdr.Name == "PointAccroche")
                             {
@@ -245,8 +247,8 @@ namespace Easy_Connect_Designer
         {
             cConnectionsList values = new cConnectionsList();
             cPointAccroche connectPoint = null;
-            // A Connexion whose EltOrder names no element is dropped, and addLine is reset when
-            // the Connexion closes so the next one starts out valid.
+            // A Connexion whose EltOrder names no element is dropped, and addLine and the end
+            // count are reset when the Connexion closes so the next one starts out valid.
             int connectPointIndex = 0;
             bool addLine = true;
 
@@ -300,6 +302,7 @@ namespace Easy_Connect_Designer
                                 if (myLine != null & addLine)
                                     values.Add(myLine);
                                 addLine = true;
+                                connectPointIndex = 0;
                             }
                             else if (rdr.Name == "PointAccroche")
                             {
@@ -927,7 +930,7 @@ namespace Easy_Connect_Designer
                 cArticle myArt;
 
                 //ouverture du fichier excel exporté
-                sr = new StreamReader(_Fic, System.Text.Encoding.UTF7);
+                sr = new StreamReader(_Fic, System.Text.Encoding.GetEncoding(1252));
 
                 //lecture et boucle de stockage des infos
                 if (!sr.EndOfStream)
@@ -1091,7 +1094,7 @@ namespace Easy_Connect_Designer
             if (bom[0] == 0xef && bom[1] == 0xbb && bom[2] == 0xbf) return Encoding.UTF8; //UTF-8
             if (bom[0] == 0xff && bom[1] == 0xfe) return Encoding.Unicode; //UTF-16LE
             if (bom[0] == 0xfe && bom[1] == 0xff) return Encoding.BigEndianUnicode; //UTF-16BE
-            if (bom[0] == 0 && bom[1] == 0 && bom[2] == 0xfe && bom[3] == 0xff) return Encoding.UTF32;
+            if (bom[0] == 0 && bom[1] == 0 && bom[2] == 0xfe && bom[3] == 0xff) return new UTF32Encoding(true, true); //UTF-32BE
             return Encoding.ASCII;
         } 
     }

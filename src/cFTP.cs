@@ -66,13 +66,17 @@ namespace Easy_Connect_Designer
             object[] _p = (object[])object_parameters;
             string _FTPfolderName = (string)_p[0];
             string _fileName = (string)_p[1];
-            UploadFile(_FTPfolderName, _fileName);
+            try
+            {
+                UploadFile(_FTPfolderName, _fileName);
+            }
+            catch (Exception) { }
         }
 
         public void UploadFileAsynchrone(string FTPfolderName, string fileName)
         {
-            // A foreground thread that reports nothing back; any exception in the upload goes
-            // unhandled on that thread.
+            // A foreground thread that reports nothing back; a failed upload ends that thread
+            // quietly and leaves the program running.
             Thread t = new Thread(UploadFileAsynchroneCall);
             t.Start(new object[] { FTPfolderName, fileName });
         }

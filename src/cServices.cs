@@ -13,10 +13,10 @@ namespace Easy_Connect_Designer
 		
 		public static void SaveConfig(string file, cConfig conf){
 			XmlSerializer serializer = new XmlSerializer(typeof(cConfig));
-		    StreamWriter writer = new StreamWriter(file);
-		    serializer.Serialize(writer, conf);
-		    writer.Close();
-		    writer.Dispose();
+		    using (StreamWriter writer = new StreamWriter(file))
+		    {
+		    	serializer.Serialize(writer, conf);
+		    }
 		}
 		
 		public static void LoadConfig(){
@@ -25,11 +25,10 @@ namespace Easy_Connect_Designer
 		
 		public static cConfig LoadConfig(string file){
 			XmlSerializer deserializer = new XmlSerializer(typeof(cConfig));
-    		StreamReader reader = new StreamReader(file);
-    		cConfig tmp = (cConfig)deserializer.Deserialize(reader);
-    		reader.Close();
-    		reader.Dispose();
-    		return tmp;
+    		using (StreamReader reader = new StreamReader(file))
+    		{
+    			return (cConfig)deserializer.Deserialize(reader);
+    		}
 		}
 		
 		public static void InitAppFolder(string appfolder, string installfolder){

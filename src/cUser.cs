@@ -105,7 +105,7 @@ namespace Easy_Connect_Designer
 		 {
 		  // Each line must hold 7 fields: ref; client ref; designation; price incl. VAT; active
 		  // Y/N; VAT rate; eco-tax.
-		  string[] Lignes=File.ReadAllLines(FilePath,Encoding.UTF7);
+		  string[] Lignes=File.ReadAllLines(FilePath,Encoding.GetEncoding(1252));
 		  tarifs=new SortedDictionary<string, cTarif>();
 		  float tx=0;
 		  Int64 line=0;

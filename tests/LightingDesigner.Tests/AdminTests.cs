@@ -396,6 +396,9 @@ namespace LightingDesigner.Tests
                 Click(f, "button8", new Ui());
                 Assert.Equal(code, Clipboard.GetText());
 
+                // saving before any CSV is loaded gives a message
+                Assert.StartsWith("Erreur : ", Click(f, "button18", new Ui().File(dat).Answer("OK")).Messages.Single());
+
                 // a line with the wrong number of columns gives its message
                 Ui d = Click(f, "button17", new Ui().File(badCsv).Answer("OK"));
                 Assert.StartsWith("Erreur : Invalid column number - line 2!", d.Messages.Single());
@@ -410,6 +413,8 @@ namespace LightingDesigner.Tests
                 Assert.EndsWith("47.88 €", al.SubItems[6].Text);
                 Assert.Equal("Oui", al.SubItems[8].Text);
                 Assert.Equal("Non", tarifs.Items[2].SubItems[8].Text);
+                // Cancel at the file dialog keeps the CSV loaded (saved below)
+                Click(f, "button17", new Ui().File(null));
 
                 // currency: the test button shows the format, apply reformats the list
                 SetText(f, "txtSymbole", "CHF");
@@ -518,6 +523,17 @@ namespace LightingDesigner.Tests
 
                 // No at the prompt publishes nothing
                 Click(f, "button20", new Ui().Answer("No"));
+                Assert.Empty(servers.Stored());
+
+                // an upload in the background of a file that is not there fails quietly: the
+                // program, which would end on an unhandled exception, goes on
+                bool unhandled = false;
+                UnhandledExceptionEventHandler seen = (s, e) => unhandled = true;
+                AppDomain.CurrentDomain.UnhandledException += seen;
+                new cFTP(servers.FtpHost, "test", "test").UploadFileAsynchrone("/www/downloads/ECdesigner", Temp("missing.zip"));
+                System.Threading.Thread.Sleep(1000);
+                AppDomain.CurrentDomain.UnhandledException -= seen;
+                Assert.False(unhandled);
                 Assert.Empty(servers.Stored());
 
                 // publish the article base

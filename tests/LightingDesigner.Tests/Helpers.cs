@@ -261,7 +261,8 @@ namespace LightingDesigner.Tests
         }
 
         /// <summary>
-        /// Waits for a file dialog, types the path in its name box and presses Open or Save.
+        /// Waits for a file dialog, types the path in its name box and presses Open or Save; with
+        /// no path it presses Cancel.
         /// </summary>
         public Ui File(string path)
         {
@@ -269,9 +270,9 @@ namespace LightingDesigner.Tests
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
                 ComboBox name = f == null ? null : All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                Button b = name == null ? null : All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Open" || x.Text.Replace("&", "") == "Save");
+                Button b = name == null ? null : All(f).OfType<Button>().FirstOrDefault(x => path == null ? x.Text.Replace("&", "") == "Cancel" : x.Text.Replace("&", "") == "Open" || x.Text.Replace("&", "") == "Save");
                 if (b == null) return false;
-                name.Text = path;
+                if (path != null) name.Text = path;
                 Post(f, () => b.PerformClick());
                 return true;
             });

@@ -102,6 +102,15 @@ namespace LightingDesigner.Tests
         }
 
         [Fact]
+        public void ArticleLabelOnAPictureFallsBackToEnglish()
+        {
+            cArticle a = new cArticle();
+            a.Lib["EN"] = "Spot";
+            using (Bitmap b = new Bitmap(300, 150))
+                Assert.Same(b, a.AddLabelsToPic(b, "NL"));
+        }
+
+        [Fact]
         public void NumbersAreReadWithEitherSeparator()
         {
             Assert.Equal(12.5f, Program.string2float("12.5"));

@@ -415,6 +415,8 @@ namespace LightingDesigner.Tests
                 fda._optionRef = "";
                 fda.LoadArticle(arts.Items["EN001"]);
                 ComboBox options = (ComboBox)typeof(FormDesignArt).GetField("cbOption", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fda);
+                // the article's own picture is gone: the option is still taken
+                File.Delete(cServices.AppFolder + @"images\" + arts.Items["EN001"].Image);
                 options.SelectedIndex = 1;
                 typeof(FormDesignArt).GetMethod("button1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fda, new object[] { null, EventArgs.Empty });
                 Assert.True(fda.Ok);
