@@ -145,9 +145,7 @@ namespace Easy_Connect_Designer
 		{
 			if (w == null)
 				return null;
-			cLines c = (cLines)w.Clone();
-			c.SetPoints(new System.Collections.Generic.List<PointF>(w.GetPoints()));
-			return c;
+			return (cLines)w.Clone();
 		}
 
 		/// <summary>
